@@ -20,7 +20,8 @@ namespace dPanel
         {
             // Lets debug output reach the console when the program is started from a command
             // prompt. The result is ignored. Without a parent console, the writes go nowhere.
-            AttachConsole(ATTACH_PARENT_PROCESS);
+            if (Environment.OSVersion.Platform == PlatformID.Win32NT)
+                AttachConsole(ATTACH_PARENT_PROCESS);
             Console.WriteLine("Attached console for debug output");
 
             Application.EnableVisualStyles();

@@ -21,7 +21,6 @@ using ProtoBuf;
 using DorbeVan.Commands;
 using DorbeVan.GeneratedProtoBufCode;
 using DorbeVan.Utilities;
-using DorbeVan.Validation;
 using System.IO.Ports;
 
 

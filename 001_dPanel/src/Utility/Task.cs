@@ -14,6 +14,15 @@ namespace dPanel.Utility
         protected string Name = "Task";
 
         /// <summary>
+        /// Runs ThreadRun on a new background thread named Name.
+        /// </summary>
+        public void Start()
+        {
+            _thread = new Thread(ThreadRun) { Name = Name, IsBackground = true };
+            _thread.Start();
+        }
+
+        /// <summary>
         /// Reads and writes of both flags are also serialised by locking on this instance.
         /// </summary>
         public bool ThreadRunning { get { lock (this) return _threadRunning; } protected set { lock (this) _threadRunning = value; } }

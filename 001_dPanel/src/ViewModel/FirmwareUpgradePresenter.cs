@@ -80,7 +80,7 @@ namespace dPanel.ViewModel
             }
         }
 
-        public void UpgradeFirmware(uint masterVersion, bool webOnly)
+        public void UpgradeFirmware(uint masterVersion, bool webOnly = false)
         {
             // Guard against a call with no valid package loaded, since the task below needs one.
             if( !CanUpgrade )

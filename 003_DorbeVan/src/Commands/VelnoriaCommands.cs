@@ -39,7 +39,7 @@ namespace DorbeVan.Commands
         public bool SendSetTimeRequest(DateTime time)
         {
             // Only the time field is set on the configuration sent, converted by JavaTime.
-            var rdCfg = new RDCfg() { time = JavaTime.JavaTimeFrom(time) };
+            var rdCfg = new RDCfg() { time = (long)JavaTime.JavaTimeFrom(time) };
             return SetConfiguration(rdCfg);
         }
 

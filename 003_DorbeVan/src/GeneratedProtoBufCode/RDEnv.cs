@@ -271,7 +271,23 @@ namespace DorbeVan.GeneratedProtoBufCode {
             
       [global::System.Xml.Serialization.XmlEnum(@"WWWPRG")]
       [global::ProtoBuf.ProtoEnum(Name=@"WWWPRG", Value=102)]
-      WWWPRG = 102
+      WWWPRG = 102,
+            
+      [global::System.Xml.Serialization.XmlEnum(@"RDENV_RT_STREAM")]
+      [global::ProtoBuf.ProtoEnum(Name=@"RDENV_RT_STREAM", Value=103)]
+      RDENV_RT_STREAM = 103,
+            
+      [global::System.Xml.Serialization.XmlEnum(@"RDENV_IP_INFO")]
+      [global::ProtoBuf.ProtoEnum(Name=@"RDENV_IP_INFO", Value=104)]
+      RDENV_IP_INFO = 104,
+            
+      [global::System.Xml.Serialization.XmlEnum(@"RDENV_COMS_CLIST")]
+      [global::ProtoBuf.ProtoEnum(Name=@"RDENV_COMS_CLIST", Value=105)]
+      RDENV_COMS_CLIST = 105,
+            
+      [global::System.Xml.Serialization.XmlEnum(@"RDENV_SA380_STREAM")]
+      [global::ProtoBuf.ProtoEnum(Name=@"RDENV_SA380_STREAM", Value=106)]
+      RDENV_SA380_STREAM = 106
     }
     /// <summary>
     /// Holds any received fields whose tags this class does not declare, so they survive a decode

@@ -467,4 +467,36 @@ namespace DorbeVan.GeneratedProtoBufCode
 		global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
 			{ return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
 	}
+
+	[global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"RDAnaVal")]
+	[global::System.Xml.Serialization.XmlType(TypeName=@"RDAnaVal")]
+	public class RDAnaVal : global::ProtoBuf.IExtensible, global::System.Runtime.Serialization.ISerializable
+	{
+		public RDAnaVal() {}
+
+		protected RDAnaVal(global::System.Runtime.Serialization.SerializationInfo info, global::System.Runtime.Serialization.StreamingContext context)
+			: this() { global::ProtoBuf.Serializer.Merge<RDAnaVal>(info, this); }
+		void global::System.Runtime.Serialization.ISerializable.GetObjectData(global::System.Runtime.Serialization.SerializationInfo info, global::System.Runtime.Serialization.StreamingContext context)
+			{ global::ProtoBuf.Serializer.Serialize<RDAnaVal>(info, this); }
+
+		private global::ProtoBuf.IExtension extensionObject;
+		global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+			{ return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+	}
+
+	[global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"RDEbiVal")]
+	[global::System.Xml.Serialization.XmlType(TypeName=@"RDEbiVal")]
+	public class RDEbiVal : global::ProtoBuf.IExtensible, global::System.Runtime.Serialization.ISerializable
+	{
+		public RDEbiVal() {}
+
+		protected RDEbiVal(global::System.Runtime.Serialization.SerializationInfo info, global::System.Runtime.Serialization.StreamingContext context)
+			: this() { global::ProtoBuf.Serializer.Merge<RDEbiVal>(info, this); }
+		void global::System.Runtime.Serialization.ISerializable.GetObjectData(global::System.Runtime.Serialization.SerializationInfo info, global::System.Runtime.Serialization.StreamingContext context)
+			{ global::ProtoBuf.Serializer.Serialize<RDEbiVal>(info, this); }
+
+		private global::ProtoBuf.IExtension extensionObject;
+		global::ProtoBuf.IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+			{ return global::ProtoBuf.Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+	}
 }
