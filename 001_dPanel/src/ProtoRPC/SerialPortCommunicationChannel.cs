@@ -52,7 +52,6 @@ namespace dPanel.ProtoRPC
                 _port.DiscardInBuffer();
                 // These settings are applied to the port after it is already open.
                 _port.Handshake = Handshake.None;
-                _port.ReceivedBytesThreshold = 1;
                 _port.StopBits = StopBits.One;
                 return true;
             }

@@ -721,6 +721,7 @@ namespace dPanel.UI
 			// re-initialised on the next use.
 			_mostRecentStatusTime = new JavaTime(_realTimeStatus.tim);
             Debug.WriteLine("UI:ConnectCommand connected");
+			ConfigChanged(_isConfigChanged);
 			ShowConnectedState();
 			this.Enabled = true;
 			return true;

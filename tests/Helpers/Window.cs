@@ -1,0 +1,92 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using dPanel.UI;
+
+namespace Tests
+{
+    /// <summary>
+    /// dPanel's main window as a user drives it: its handlers are called by name, and the dialogs
+    /// they open are answered (login filled in, Yes/No as set) and their texts kept in Messages.
+    /// </summary>
+    sealed class Window : IDisposable
+    {
+        private readonly System.Threading.Timer _answerer;
+
+        public Window(params string[] args)
+        {
+            _answerer = new System.Threading.Timer(_ => Answer(), null, 50, 50);
+            Form = new Form1(args);
+            // Showing the window runs Form1_Load and Form1_Shown, which connects when asked to.
+            Form.Show();
+            Application.DoEvents();
+        }
+
+        public Form1 Form { get; }
+        public List<string> Messages { get; } = new List<string>();
+        public string User = StandIn.User, Password = StandIn.Password;
+        public DialogResult YesNo = DialogResult.Yes;
+
+        public void Click(string handler) => Call(handler, null, EventArgs.Empty);
+
+        public object Call(string method, params object[] args) =>
+            typeof(Form1).GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(Form, args);
+
+        public T Get<T>(string field) => (T)Field(Form, field);
+
+        public string Text(string control)
+        {
+            var item = Field(Form, control);
+            return (string)item.GetType().GetProperty("Text").GetValue(item);
+        }
+
+        public static object Field(object owner, string name) =>
+            owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);
+
+        /// <summary>Lets the window handle what is queued for it for a while.</summary>
+        public void Wait(int milliseconds)
+        {
+            var end = DateTime.UtcNow.AddMilliseconds(milliseconds);
+            while (DateTime.UtcNow < end)
+            {
+                Application.DoEvents();
+                Thread.Sleep(10);
+            }
+        }
+
+        private void Answer()
+        {
+            Form[] dialogs;
+            try { dialogs = Application.OpenForms.Cast<Form>().Where(f => f != Form && f.Modal && f.Visible).ToArray(); }
+            catch (InvalidOperationException) { return; }
+            foreach (var dialog in dialogs)
+                dialog.BeginInvoke(new Action(() => Close(dialog)));
+        }
+
+        private void Close(Form dialog)
+        {
+            if (!dialog.Visible)
+                return;
+            if (dialog is AuthenticationDialog login)
+            {
+                login.Username = User;
+                login.Password = Password;
+                dialog.DialogResult = DialogResult.OK;
+                return;
+            }
+            var label = dialog.GetType().GetField("TextLabel", BindingFlags.Instance | BindingFlags.NonPublic)?.GetValue(dialog) as Label;
+            lock (Messages) Messages.Add(label?.Text ?? dialog.Text);
+            dialog.DialogResult = dialog is YesNoMessageBox ? YesNo : DialogResult.OK;
+        }
+
+        public void Dispose()
+        {
+            _answerer.Dispose();
+            Form.Close();
+            Form.Dispose();
+        }
+    }
+}
