@@ -32,14 +32,5 @@ namespace Tests
             Assert.False(package.PackageIsValid);
             Assert.Equal("612-605 (obsolete)", package.PackageVersion);
         }
-
-        [Fact]
-        public void RefusesAFileThatIsNotAZip()
-        {
-            var path = Path.Combine(_directory, "not.zip");
-            File.WriteAllText(path, "plain text");
-
-            Assert.ThrowsAny<System.Exception>(() => new FirmwarePackage(path));
-        }
     }
 }

@@ -30,6 +30,19 @@ namespace Tests
         public string User = StandIn.User, Password = StandIn.Password;
         public DialogResult YesNo = DialogResult.Yes;
 
+        /// <summary>
+        /// Called on each look at an open progress dialog, which closes itself; by default it
+        /// presses OK once the work is done.
+        /// </summary>
+        public Action<Form> OnProgressDialog = dialog => Press(dialog, "OkButton_Click", "FirmwareDownloadOkButton");
+
+        /// <summary>Runs a dialog's button handler when that button is showing (or always, for no button).</summary>
+        public static void Press(Form dialog, string handler, string button = null)
+        {
+            if (button == null || ((Control)Field(dialog, button)).Visible)
+                dialog.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(dialog, new object[] { null, EventArgs.Empty });
+        }
+
         public void Click(string handler) => Call(handler, null, EventArgs.Empty);
 
         public object Call(string method, params object[] args) =>
@@ -70,6 +83,11 @@ namespace Tests
         {
             if (!dialog.Visible)
                 return;
+            if (dialog is DownloadProgressDialog || dialog is ModalProgressDialog)
+            {
+                OnProgressDialog(dialog);
+                return;
+            }
             if (dialog is AuthenticationDialog login)
             {
                 login.Username = User;

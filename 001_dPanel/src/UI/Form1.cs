@@ -1324,6 +1324,8 @@ namespace dPanel.UI
         private void FirmwareSelectButton_Click(object sender, EventArgs e)
         {
             _firmwareUpgradePresenter.LoadFirmwarePackage();
+            // Mono's Binding does not follow INotifyPropertyChanged, so the bound name is read again.
+            FirmwareFilenameLabel.DataBindings["Text"].ReadValue();
             updateButtons();
         }
 
