@@ -60,10 +60,28 @@ namespace dPanel.UI
             this.notifyIcon1 = new System.Windows.Forms.NotifyIcon(this.components);
             this.timer1 = new dPanel.Utility.Timer(this.components);
             this.timer2 = new dPanel.Utility.Timer(this.components);
+            this.MainTabControl = new System.Windows.Forms.TabControl();
+            this.CommsTabPage = new System.Windows.Forms.TabPage();
+            this.CommandsGroupBox = new System.Windows.Forms.GroupBox();
+            this.SetTimeDateTimePicker = new System.Windows.Forms.DateTimePicker();
+            this.SetTimeButton = new System.Windows.Forms.Button();
+            this.SetTimeComputerButton = new System.Windows.Forms.Button();
+            this.SetTimeSyncButton = new System.Windows.Forms.Button();
+            this.ClearCommsQueueButton = new System.Windows.Forms.Button();
+            this.EraseSdCardButton = new System.Windows.Forms.Button();
+            this.RevertConfigButton = new System.Windows.Forms.Button();
+            this.WebConfigButton = new System.Windows.Forms.Button();
+            this.StatusGroupBox = new System.Windows.Forms.GroupBox();
+            this.StatusPropertyGrid = new System.Windows.Forms.PropertyGrid();
+            this.RefreshStatusButton = new System.Windows.Forms.Button();
             this.panel1.SuspendLayout();
             this.toolStrip1.SuspendLayout();
             this.panel10.SuspendLayout();
             this.panel12.SuspendLayout();
+            this.MainTabControl.SuspendLayout();
+            this.CommsTabPage.SuspendLayout();
+            this.CommandsGroupBox.SuspendLayout();
+            this.StatusGroupBox.SuspendLayout();
             this.SuspendLayout();
             // 
             // panel1
@@ -171,11 +189,9 @@ namespace dPanel.UI
             // panel10
             // 
             this.panel10.Controls.Add(this.ConnectButton);
-            this.panel10.Controls.Add(this.RestartCommsButton);
             this.panel10.Controls.Add(this.updateWeb);
             this.panel10.Controls.Add(this.label41);
             this.panel10.Controls.Add(this.UpgradeMessageLabel);
-            this.panel10.Controls.Add(this.RebootButton);
             this.panel10.Controls.Add(this.UpgradeButton);
             this.panel10.Controls.Add(this.FirmwareActiveLabel);
             this.panel10.Controls.Add(this.FirmwareFileLabel);
@@ -200,13 +216,12 @@ namespace dPanel.UI
             // 
             // RestartCommsButton
             // 
-            this.RestartCommsButton.Location = new System.Drawing.Point(409, 30);
+            this.RestartCommsButton.Location = new System.Drawing.Point(126, 19);
             this.RestartCommsButton.Name = "RestartCommsButton";
-            this.RestartCommsButton.Size = new System.Drawing.Size(90, 23);
+            this.RestartCommsButton.Size = new System.Drawing.Size(105, 23);
             this.RestartCommsButton.TabIndex = 0;
             this.RestartCommsButton.Text = "Restart Comms";
             this.RestartCommsButton.UseVisualStyleBackColor = true;
-            this.RestartCommsButton.Visible = false;
             this.RestartCommsButton.Click += new System.EventHandler(this.RestartCommsButton_Click);
             // 
             // updateWeb
@@ -241,7 +256,7 @@ namespace dPanel.UI
             // 
             // RebootButton
             // 
-            this.RebootButton.Location = new System.Drawing.Point(574, 102);
+            this.RebootButton.Location = new System.Drawing.Point(15, 19);
             this.RebootButton.Name = "RebootButton";
             this.RebootButton.Size = new System.Drawing.Size(105, 23);
             this.RebootButton.TabIndex = 0;
@@ -314,11 +329,167 @@ namespace dPanel.UI
             // panel12
             // 
             this.panel12.Controls.Add(this.panel10);
-            this.panel12.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.panel12.Dock = System.Windows.Forms.DockStyle.Top;
             this.panel12.Location = new System.Drawing.Point(0, 35);
             this.panel12.Name = "panel12";
             this.panel12.Size = new System.Drawing.Size(769, 97);
             this.panel12.TabIndex = 4;
+            // 
+            // MainTabControl
+            // 
+            this.MainTabControl.Controls.Add(this.CommsTabPage);
+            this.MainTabControl.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.MainTabControl.Location = new System.Drawing.Point(0, 132);
+            this.MainTabControl.Name = "MainTabControl";
+            this.MainTabControl.SelectedIndex = 0;
+            this.MainTabControl.Size = new System.Drawing.Size(769, 429);
+            this.MainTabControl.TabIndex = 5;
+            // 
+            // CommsTabPage
+            // 
+            this.CommsTabPage.Controls.Add(this.StatusGroupBox);
+            this.CommsTabPage.Controls.Add(this.CommandsGroupBox);
+            this.CommsTabPage.Location = new System.Drawing.Point(4, 22);
+            this.CommsTabPage.Name = "CommsTabPage";
+            this.CommsTabPage.Padding = new System.Windows.Forms.Padding(3);
+            this.CommsTabPage.Size = new System.Drawing.Size(761, 403);
+            this.CommsTabPage.TabIndex = 0;
+            this.CommsTabPage.Text = "Comms";
+            this.CommsTabPage.UseVisualStyleBackColor = true;
+            // 
+            // CommandsGroupBox
+            // 
+            this.CommandsGroupBox.Controls.Add(this.RebootButton);
+            this.CommandsGroupBox.Controls.Add(this.RestartCommsButton);
+            this.CommandsGroupBox.Controls.Add(this.SetTimeDateTimePicker);
+            this.CommandsGroupBox.Controls.Add(this.SetTimeButton);
+            this.CommandsGroupBox.Controls.Add(this.SetTimeComputerButton);
+            this.CommandsGroupBox.Controls.Add(this.SetTimeSyncButton);
+            this.CommandsGroupBox.Controls.Add(this.ClearCommsQueueButton);
+            this.CommandsGroupBox.Controls.Add(this.EraseSdCardButton);
+            this.CommandsGroupBox.Controls.Add(this.RevertConfigButton);
+            this.CommandsGroupBox.Controls.Add(this.WebConfigButton);
+            this.CommandsGroupBox.Dock = System.Windows.Forms.DockStyle.Left;
+            this.CommandsGroupBox.Enabled = false;
+            this.CommandsGroupBox.Location = new System.Drawing.Point(3, 3);
+            this.CommandsGroupBox.Name = "CommandsGroupBox";
+            this.CommandsGroupBox.Size = new System.Drawing.Size(246, 397);
+            this.CommandsGroupBox.TabIndex = 0;
+            this.CommandsGroupBox.TabStop = false;
+            this.CommandsGroupBox.Text = "Commands";
+            // 
+            // SetTimeDateTimePicker
+            // 
+            this.SetTimeDateTimePicker.CustomFormat = "dd MMM yyyy HH:mm:ss";
+            this.SetTimeDateTimePicker.Format = System.Windows.Forms.DateTimePickerFormat.Custom;
+            this.SetTimeDateTimePicker.Location = new System.Drawing.Point(15, 60);
+            this.SetTimeDateTimePicker.Name = "SetTimeDateTimePicker";
+            this.SetTimeDateTimePicker.Size = new System.Drawing.Size(216, 20);
+            this.SetTimeDateTimePicker.TabIndex = 2;
+            // 
+            // SetTimeButton
+            // 
+            this.SetTimeButton.Location = new System.Drawing.Point(15, 86);
+            this.SetTimeButton.Name = "SetTimeButton";
+            this.SetTimeButton.Size = new System.Drawing.Size(105, 23);
+            this.SetTimeButton.TabIndex = 3;
+            this.SetTimeButton.Text = "Set Time (UTC)";
+            this.SetTimeButton.UseVisualStyleBackColor = true;
+            this.SetTimeButton.Click += new System.EventHandler(this.SetTimeButton_Click);
+            // 
+            // SetTimeComputerButton
+            // 
+            this.SetTimeComputerButton.Location = new System.Drawing.Point(126, 86);
+            this.SetTimeComputerButton.Name = "SetTimeComputerButton";
+            this.SetTimeComputerButton.Size = new System.Drawing.Size(105, 23);
+            this.SetTimeComputerButton.TabIndex = 4;
+            this.SetTimeComputerButton.Text = "Set PC Time";
+            this.SetTimeComputerButton.UseVisualStyleBackColor = true;
+            this.SetTimeComputerButton.Click += new System.EventHandler(this.SetTimeComputerButton_Click);
+            // 
+            // SetTimeSyncButton
+            // 
+            this.SetTimeSyncButton.Location = new System.Drawing.Point(15, 127);
+            this.SetTimeSyncButton.Name = "SetTimeSyncButton";
+            this.SetTimeSyncButton.Size = new System.Drawing.Size(105, 23);
+            this.SetTimeSyncButton.TabIndex = 5;
+            this.SetTimeSyncButton.Text = "NTP Sync";
+            this.SetTimeSyncButton.UseVisualStyleBackColor = true;
+            this.SetTimeSyncButton.Click += new System.EventHandler(this.SetTimeSyncButton_Click);
+            // 
+            // ClearCommsQueueButton
+            // 
+            this.ClearCommsQueueButton.Location = new System.Drawing.Point(126, 127);
+            this.ClearCommsQueueButton.Name = "ClearCommsQueueButton";
+            this.ClearCommsQueueButton.Size = new System.Drawing.Size(105, 23);
+            this.ClearCommsQueueButton.TabIndex = 6;
+            this.ClearCommsQueueButton.Text = "Clear Comms Queue";
+            this.ClearCommsQueueButton.UseVisualStyleBackColor = true;
+            this.ClearCommsQueueButton.Click += new System.EventHandler(this.ClearCommsQueueButton_Click);
+            // 
+            // EraseSdCardButton
+            // 
+            this.EraseSdCardButton.Location = new System.Drawing.Point(15, 168);
+            this.EraseSdCardButton.Name = "EraseSdCardButton";
+            this.EraseSdCardButton.Size = new System.Drawing.Size(105, 23);
+            this.EraseSdCardButton.TabIndex = 7;
+            this.EraseSdCardButton.Text = "Erase SD Card";
+            this.EraseSdCardButton.UseVisualStyleBackColor = true;
+            this.EraseSdCardButton.Click += new System.EventHandler(this.EraseSdCardButton_Click);
+            // 
+            // RevertConfigButton
+            // 
+            this.RevertConfigButton.Location = new System.Drawing.Point(126, 168);
+            this.RevertConfigButton.Name = "RevertConfigButton";
+            this.RevertConfigButton.Size = new System.Drawing.Size(105, 23);
+            this.RevertConfigButton.TabIndex = 8;
+            this.RevertConfigButton.Text = "Revert Config";
+            this.RevertConfigButton.UseVisualStyleBackColor = true;
+            this.RevertConfigButton.Click += new System.EventHandler(this.RevertConfigButton_Click);
+            // 
+            // WebConfigButton
+            // 
+            this.WebConfigButton.Location = new System.Drawing.Point(15, 209);
+            this.WebConfigButton.Name = "WebConfigButton";
+            this.WebConfigButton.Size = new System.Drawing.Size(105, 23);
+            this.WebConfigButton.TabIndex = 9;
+            this.WebConfigButton.Text = "Web Config Tool";
+            this.WebConfigButton.UseVisualStyleBackColor = true;
+            this.WebConfigButton.Click += new System.EventHandler(this.WebConfigButton_Click);
+            // 
+            // StatusGroupBox
+            // 
+            this.StatusGroupBox.Controls.Add(this.StatusPropertyGrid);
+            this.StatusGroupBox.Controls.Add(this.RefreshStatusButton);
+            this.StatusGroupBox.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.StatusGroupBox.Location = new System.Drawing.Point(249, 3);
+            this.StatusGroupBox.Name = "StatusGroupBox";
+            this.StatusGroupBox.Size = new System.Drawing.Size(509, 397);
+            this.StatusGroupBox.TabIndex = 1;
+            this.StatusGroupBox.TabStop = false;
+            this.StatusGroupBox.Text = "Logger Status";
+            // 
+            // StatusPropertyGrid
+            // 
+            this.StatusPropertyGrid.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.StatusPropertyGrid.HelpVisible = false;
+            this.StatusPropertyGrid.Location = new System.Drawing.Point(3, 16);
+            this.StatusPropertyGrid.Name = "StatusPropertyGrid";
+            this.StatusPropertyGrid.PropertySort = System.Windows.Forms.PropertySort.NoSort;
+            this.StatusPropertyGrid.Size = new System.Drawing.Size(503, 355);
+            this.StatusPropertyGrid.TabIndex = 0;
+            this.StatusPropertyGrid.ToolbarVisible = false;
+            // 
+            // RefreshStatusButton
+            // 
+            this.RefreshStatusButton.Dock = System.Windows.Forms.DockStyle.Bottom;
+            this.RefreshStatusButton.Location = new System.Drawing.Point(3, 371);
+            this.RefreshStatusButton.Name = "RefreshStatusButton";
+            this.RefreshStatusButton.Size = new System.Drawing.Size(503, 23);
+            this.RefreshStatusButton.TabIndex = 1;
+            this.RefreshStatusButton.Text = "Refresh Status";
+            this.RefreshStatusButton.UseVisualStyleBackColor = true;
+            this.RefreshStatusButton.Click += new System.EventHandler(this.RefreshStatusButton_Click);
             // 
             // notifyIcon1
             // 
@@ -343,7 +514,8 @@ namespace dPanel.UI
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(769, 132);
+            this.ClientSize = new System.Drawing.Size(769, 561);
+            this.Controls.Add(this.MainTabControl);
             this.Controls.Add(this.panel12);
             this.Controls.Add(this.panel1);
             this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
@@ -360,6 +532,10 @@ namespace dPanel.UI
             this.panel10.ResumeLayout(false);
             this.panel10.PerformLayout();
             this.panel12.ResumeLayout(false);
+            this.MainTabControl.ResumeLayout(false);
+            this.CommsTabPage.ResumeLayout(false);
+            this.CommandsGroupBox.ResumeLayout(false);
+            this.StatusGroupBox.ResumeLayout(false);
             this.ResumeLayout(false);
 
         }
@@ -396,5 +572,19 @@ namespace dPanel.UI
         private System.Windows.Forms.Label FirmwareActiveLabel;
         private System.Windows.Forms.Label label20;
         private System.Windows.Forms.Button ConnectButton;
+        private System.Windows.Forms.TabControl MainTabControl;
+        private System.Windows.Forms.TabPage CommsTabPage;
+        private System.Windows.Forms.GroupBox CommandsGroupBox;
+        private System.Windows.Forms.DateTimePicker SetTimeDateTimePicker;
+        private System.Windows.Forms.Button SetTimeButton;
+        private System.Windows.Forms.Button SetTimeComputerButton;
+        private System.Windows.Forms.Button SetTimeSyncButton;
+        private System.Windows.Forms.Button ClearCommsQueueButton;
+        private System.Windows.Forms.Button EraseSdCardButton;
+        private System.Windows.Forms.Button RevertConfigButton;
+        private System.Windows.Forms.Button WebConfigButton;
+        private System.Windows.Forms.GroupBox StatusGroupBox;
+        private System.Windows.Forms.PropertyGrid StatusPropertyGrid;
+        private System.Windows.Forms.Button RefreshStatusButton;
     }
 }

@@ -17,6 +17,7 @@ using dPanel.ProtoRPC;
 using dPanel.Utility;
 using dPanel.ViewModel;
 using dPanel.ViewModel.QueryResults;
+using dPanel.ViewModel.Status;
 using ProtoBuf;
 using DorbeVan.Commands;
 using DorbeVan.GeneratedProtoBufCode;
@@ -160,6 +161,7 @@ namespace dPanel.UI
             _commandsPresenter = new CommandsPresenter(_connection, this);
             _firmwareUpgradePresenter = new FirmwareUpgradePresenter(_connection, this, this);
             FirmwareFilenameLabel.DataBindings.Add("Text", _firmwareUpgradePresenter, "FirmwareFileName");
+            SetTimeDateTimePicker.DataBindings.Add("Value", _commandsPresenter, "SelectedDateTime", true, DataSourceUpdateMode.OnPropertyChanged);
             _realTimeCfg = DefaultConfigurationCreator.CreateDefaultConfig();
 
             _connection.SetLedCallbacks(FlashRx, FlashTx);
@@ -490,6 +492,7 @@ namespace dPanel.UI
                 SetStatus("Connected");
             }
             ConnectButton.Text = @"Disconnect";
+            StatusPropertyGrid.SelectedObject = new StatusPresenter(_realTimeStatus);
             updateButtons();
         }
         private void ShowDisconnectedState()
@@ -630,6 +633,7 @@ namespace dPanel.UI
                 _connection.CommsChannel.Close();
             }
             _connection.Close();
+            KillOffBrowser();
             // While streaming, the disconnected view is not shown here.
             if (!_connection.IsStreaming) ShowDisconnectedState();
 
@@ -768,7 +772,8 @@ namespace dPanel.UI
                 // The one-second pause gives the bridge thread time to start listening before the
                 // browser asks for the page.
                 Thread.Sleep(1000);
-                Process.Start(location);
+                // Mono's shell execute cannot open a URL, so there the desktop's opener is run directly.
+                if (Environment.OSVersion.Platform == PlatformID.Unix) Process.Start("xdg-open", location); else Process.Start(location);
             }
         }
 
@@ -1313,6 +1318,34 @@ namespace dPanel.UI
             _commandsPresenter.SendClearCommsQueueRequest();
         }
 
+        private void RevertConfigButton_Click(object sender, EventArgs e)
+        {
+            _commandsPresenter.SendRevertConfigRequest();
+        }
+
+        private void RefreshStatusButton_Click(object sender, EventArgs e)
+        {
+            RDStat status = _connection.VelnoriaCommands.GetStatus();
+            if (status == null)
+            {
+                ReportMessage("Could not download status from logger.");
+                return;
+            }
+            _realTimeStatus = status;
+            StatusPropertyGrid.SelectedObject = new StatusPresenter(_realTimeStatus);
+            updateButtons();
+        }
+
+        private void WebConfigButton_Click(object sender, EventArgs e)
+        {
+            if (loggerSupportsWebConfig())
+                RunUpBrowser();
+            else if (loggerSupportsWebConfigStatus == LoggerSupportsWebConfig.BrokenFirmware)
+                ReportMessage("The logger's firmware is incomplete: it has no web config tool. Please upgrade its firmware.");
+            else
+                ReportMessage("This logger does not answer for a web config tool.");
+        }
+
 
 
 
@@ -1429,6 +1462,7 @@ namespace dPanel.UI
             updateWeb.Enabled = false;
             RebootButton.Enabled = false;
             RestartCommsButton.Enabled = false;
+            CommandsGroupBox.Enabled = _connection.IsConnected;
 
             // A missing package part counts as build 0.
             int masterBuildNumber = (((_firmwareUpgradePresenter == null) || (_firmwareUpgradePresenter._firmwarePackage == null) ||

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.ComponentModel;
 using dPanel.Utility;
 using DorbeVan.GeneratedProtoBufCode;
 using DorbeVan.Utilities;
@@ -144,6 +145,7 @@ namespace dPanel.ViewModel.Status
         /// <summary>
         /// Gets a presenter that exposes the GSM signal status
         /// </summary>
+        [TypeConverter(typeof(ExpandableObjectConverter))]
         public GsmStatusPresenter GsmStatus
         {
             // Callers must check for null, because older or partial status messages may omit
@@ -165,6 +167,7 @@ namespace dPanel.ViewModel.Status
         /// <summary>
         /// Gets the GPRS IP address lent by the mobile carrier, or null if the status message didn't contain it
         /// </summary>
+        [TypeConverter(typeof(ExpandableObjectConverter))]
         public IpSettingsPresenter GprsIpAddress
         {
             get { return _rdStat.gprsIP != null ? new IpSettingsPresenter(_rdStat.gprsIP) : null; }
@@ -173,6 +176,7 @@ namespace dPanel.ViewModel.Status
         /// <summary>
         /// Gets the SD card status, or null if the SD card status is not included in this status message
         /// </summary>
+        [TypeConverter(typeof(ExpandableObjectConverter))]
         public SdCardStatusPresenter SdCardStatus
         {
             // sdStat is a value field, so presence comes from sdStatSpecified rather than a null
@@ -258,6 +262,7 @@ namespace dPanel.ViewModel.Status
         /// <summary>
         /// Gets the comms client status, or null if the field was not populated in the status message
         /// </summary>
+        [TypeConverter(typeof(ExpandableObjectConverter))]
         public CommsClientStatusPresenter CommsClientStatus
         {
             get { return _rdStat.comsCliStat != null ? new CommsClientStatusPresenter(_rdStat.comsCliStat) : null; }
@@ -266,6 +271,7 @@ namespace dPanel.ViewModel.Status
         /// <summary>
         /// Gets the telnet server status, or null if the field was not populated in the status message
         /// </summary>
+        [TypeConverter(typeof(ExpandableObjectConverter))]
         public CommsServerStatusPresenter CommsServerStatus
         {
             get { return _rdStat.comsSvrStat != null ? new CommsServerStatusPresenter(_rdStat.comsSvrStat) : null; }
@@ -274,6 +280,7 @@ namespace dPanel.ViewModel.Status
         /// <summary>
         /// Gets the ftp client status, or null if the field was not populated in the status message
         /// </summary>
+        [TypeConverter(typeof(ExpandableObjectConverter))]
         public FtpClientStatusPresenter FtpClientStatus
         {
             get { return _rdStat.ftpCliStat != null ? new FtpClientStatusPresenter(_rdStat.ftpCliStat) : null; }
