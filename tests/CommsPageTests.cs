@@ -1,5 +1,4 @@
 using System;
-using System.IO;
 using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
@@ -113,17 +112,10 @@ namespace Tests
 
         private static string OpenInBrowser(Window window)
         {
-            var log = Path.GetTempFileName();
-            Environment.SetEnvironmentVariable("BROWSER_LOG", log);
-            var browser = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../stubs/Browser"));
-            var path = Environment.GetEnvironmentVariable("PATH");
-            if (!path.StartsWith(browser))
-                Environment.SetEnvironmentVariable("PATH", browser + ":" + path);
+            var log = Browser.Start();
             window.Click("WebConfigButton_Click");
             // Over USB the bridge first waits out its serial read timeout (20 s) before it takes the browser's request.
-            for (int i = 0; i < 600 && !File.ReadAllText(log).Contains("LOADED"); i++)
-                window.Wait(100);
-            return File.ReadAllText(log);
+            return Browser.Loaded(log, window.Wait);
         }
 
         [Fact]

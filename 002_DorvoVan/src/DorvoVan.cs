@@ -544,7 +544,8 @@ namespace DorvoVan
             if (testBrowserSupported(IPAddress))
             {
                 setProgress(true, "Launching web browser.");
-                    Process.Start(getLoggerURL(IPAddress));
+                    // Mono's shell execute cannot open a URL, so there the desktop's opener is run directly.
+                    if (Environment.OSVersion.Platform == PlatformID.Unix) Process.Start("xdg-open", getLoggerURL(IPAddress)); else Process.Start(getLoggerURL(IPAddress));
                 setProgress(false, "Launched web browser. Please do not close this window whilst using the web browser tool.");
 
             }
@@ -568,6 +569,12 @@ namespace DorvoVan
                     }
 
                     MyProcess.StartInfo.CreateNoWindow = true;
+                    // Under Mono an .exe is not run by its bare name but through the runtime.
+                    if (Environment.OSVersion.Platform == PlatformID.Unix)
+                    {
+                        MyProcess.StartInfo.Arguments = MyProcess.StartInfo.FileName + " " + MyProcess.StartInfo.Arguments;
+                        MyProcess.StartInfo.FileName = "mono";
+                    }
 
                     MyProcess.Start();
                     setProgress(false, "dPanel Launched.");

@@ -14,6 +14,7 @@ namespace LoggerStandIn
 {
     public class LoggerOptions
     {
+        public string Address = "127.0.0.1";
         public int Port = 8080;
         public int UsbPort;
         public string User = "LOGGER_USER";
@@ -56,7 +57,7 @@ namespace LoggerStandIn
 
         private TcpListener Listen(int port, bool usb)
         {
-            var listener = new TcpListener(IPAddress.Loopback, port);
+            var listener = new TcpListener(IPAddress.Parse(_options.Address), port);
             listener.Server.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.ReuseAddress, true);
             listener.Start();
             new Thread(() => Accept(listener, usb)) { IsBackground = true, Name = "accept" }.Start();

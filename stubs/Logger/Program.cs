@@ -2,7 +2,7 @@
 // logger's side of the protocol on 127.0.0.1: HTTP POST /rddau with one RDEnv each way, GET
 // /version.txt and the web tool's pages, Basic authentication with the credentials given here.
 //
-//   mono LoggerStandIn.exe [--port 8080] [--usb-port N] [--user U] [--password P]
+//   mono LoggerStandIn.exe [--address 127.0.0.1] [--port 8080] [--usb-port N] [--user U] [--password P]
 //                          [--serial 1234] [--site "Test site"] [--no-web-tool]
 //
 // --port is the TCP/IP side (login required). --usb-port is the serial side, reached through
@@ -22,6 +22,7 @@ namespace LoggerStandIn
             {
                 switch (args[i])
                 {
+                    case "--address": options.Address = args[++i]; break;
                     case "--port": options.Port = int.Parse(args[++i]); break;
                     case "--usb-port": options.UsbPort = int.Parse(args[++i]); break;
                     case "--user": options.User = args[++i]; break;
@@ -34,8 +35,8 @@ namespace LoggerStandIn
             }
             var server = new LoggerServer(options);
             server.Start();
-            Console.WriteLine("Logger stand-in listening on 127.0.0.1:{0}{1}", server.Port,
-                server.UsbPort > 0 ? " (serial side on 127.0.0.1:" + server.UsbPort + ")" : "");
+            Console.WriteLine("Logger stand-in listening on {0}:{1}{2}", options.Address, server.Port,
+                server.UsbPort > 0 ? " (serial side on port " + server.UsbPort + ")" : "");
             Thread.Sleep(Timeout.Infinite);
         }
     }

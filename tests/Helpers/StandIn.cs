@@ -18,9 +18,9 @@ namespace Tests
         private static int _nextPty;
         private Process _socat;
 
-        public StandIn(bool webTool = true, int port = 8080)
+        public StandIn(bool webTool = true, int port = 8080, string user = User, string password = Password, string address = "127.0.0.1")
         {
-            Server = new LoggerServer(new LoggerOptions { Port = port, UsbPort = port + 9, User = User, Password = Password, WebTool = webTool });
+            Server = new LoggerServer(new LoggerOptions { Address = address, Port = port, UsbPort = port + 9, User = user, Password = password, WebTool = webTool });
             Server.Start();
         }
 
@@ -39,8 +39,10 @@ namespace Tests
 
         public void Dispose()
         {
+            // Ended with SIGTERM, socat removes its link to the pty.
             if (_socat != null && !_socat.HasExited)
-                _socat.Kill();
+                Process.Start("kill", _socat.Id.ToString()).WaitForExit();
+            _socat?.WaitForExit(2000);
             Server.Stop();
         }
     }

@@ -8,24 +8,30 @@ using dPanel.UI;
 
 namespace Tests
 {
+    /// <summary>dPanel's main window, started with the given command line.</summary>
+    sealed class Window : Window<Form1>
+    {
+        // Showing the window runs Form1_Load and Form1_Shown, which connects when asked to.
+        public Window(params string[] args) : base(() => new Form1(args)) { }
+    }
+
     /// <summary>
-    /// dPanel's main window as a user drives it: its handlers are called by name, and the dialogs
+    /// A program's main window as a user drives it: its handlers are called by name, and the dialogs
     /// they open are answered (login filled in, Yes/No as set) and their texts kept in Messages.
     /// </summary>
-    sealed class Window : IDisposable
+    class Window<T> : IDisposable where T : Form
     {
         private readonly System.Threading.Timer _answerer;
 
-        public Window(params string[] args)
+        public Window(Func<T> create)
         {
             _answerer = new System.Threading.Timer(_ => Answer(), null, 50, 50);
-            Form = new Form1(args);
-            // Showing the window runs Form1_Load and Form1_Shown, which connects when asked to.
+            Form = create();
             Form.Show();
             Application.DoEvents();
         }
 
-        public Form1 Form { get; }
+        public T Form { get; }
         public List<string> Messages { get; } = new List<string>();
         public string User = StandIn.User, Password = StandIn.Password;
         public DialogResult YesNo = DialogResult.Yes;
@@ -46,7 +52,7 @@ namespace Tests
         public void Click(string handler) => Call(handler, null, EventArgs.Empty);
 
         public object Call(string method, params object[] args) =>
-            typeof(Form1).GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(Form, args);
+            typeof(T).GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(Form, args);
 
         public T Get<T>(string field) => (T)Field(Form, field);
 
@@ -95,8 +101,10 @@ namespace Tests
                 dialog.DialogResult = DialogResult.OK;
                 return;
             }
-            var label = dialog.GetType().GetField("TextLabel", BindingFlags.Instance | BindingFlags.NonPublic)?.GetValue(dialog) as Label;
-            lock (Messages) Messages.Add(label?.Text ?? dialog.Text);
+            // dPanel's message boxes keep their text in TextLabel, Mono's MessageBox in msgbox_text.
+            var text = dialog.GetType().GetField("TextLabel", BindingFlags.Instance | BindingFlags.NonPublic)?.GetValue(dialog) is Label label
+                ? label.Text : dialog.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic)?.GetValue(dialog) as string;
+            lock (Messages) Messages.Add(text ?? dialog.Text);
             dialog.DialogResult = dialog is YesNoMessageBox ? YesNo : DialogResult.OK;
         }
 
