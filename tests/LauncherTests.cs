@@ -22,7 +22,7 @@ namespace Tests
 
         private static Window<EntryForm> Launcher() => new Window<EntryForm>(() => new EntryForm());
 
-        /// <summary>The command line of the dPanel that DorvoVan started, which is then ended.</summary>
+        /// <summary>The command line of the dPanel that DorvoVan started here, which is then ended.</summary>
         private static string StartedDPanel()
         {
             for (int i = 0; i < 50; i++)
@@ -30,7 +30,8 @@ namespace Tests
                 foreach (var process in Process.GetProcessesByName("mono").Concat(Process.GetProcessesByName("mono-sgen")))
                 {
                     var commandLine = File.ReadAllText($"/proc/{process.Id}/cmdline").Replace('\0', ' ').Trim();
-                    if (commandLine.Contains("dPanel.exe"))
+                    var parent = File.ReadAllText($"/proc/{process.Id}/stat").Split(')')[1].Split(' ')[2];
+                    if (commandLine.Contains("dPanel.exe") && parent == Process.GetCurrentProcess().Id.ToString())
                     {
                         process.Kill();
                         return commandLine.Substring(commandLine.IndexOf("dPanel.exe"));

@@ -11,6 +11,7 @@ namespace Tests
         {
             var log = Path.GetTempFileName();
             Environment.SetEnvironmentVariable("BROWSER_LOG", log);
+            Environment.SetEnvironmentVariable("BROWSER_LOGIN", null);
             var browser = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../stubs/Browser"));
             var path = Environment.GetEnvironmentVariable("PATH");
             if (!path.StartsWith(browser))

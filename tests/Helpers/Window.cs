@@ -35,6 +35,8 @@ namespace Tests
         public List<string> Messages { get; } = new List<string>();
         public string User = StandIn.User, Password = StandIn.Password;
         public DialogResult YesNo = DialogResult.Yes;
+        /// <summary>The file picked in an open or save dialog; null cancels it.</summary>
+        public string FileToPick;
 
         /// <summary>
         /// Called on each look at an open progress dialog, which closes itself; by default it
@@ -89,9 +91,19 @@ namespace Tests
         {
             if (!dialog.Visible)
                 return;
+            if (dialog is TriggerCaptureForm)
+                return;
             if (dialog is DownloadProgressDialog || dialog is ModalProgressDialog)
             {
                 OnProgressDialog(dialog);
+                return;
+            }
+            if (dialog.GetType().GetField("owner", BindingFlags.Instance | BindingFlags.NonPublic)?.GetValue(dialog) is FileDialog fileDialog)
+            {
+                // Mono's file dialog: the name is typed in and Open/Save or Cancel pressed.
+                ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(fileDialog)).Text = FileToPick;
+                typeof(FileDialog).GetMethod(FileToPick != null ? "OnClickOpenSaveButton" : "OnClickCancelButton", BindingFlags.Instance | BindingFlags.NonPublic)
+                    .Invoke(fileDialog, new object[] { null, EventArgs.Empty });
                 return;
             }
             if (dialog is AuthenticationDialog login)

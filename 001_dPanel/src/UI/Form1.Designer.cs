@@ -74,6 +74,26 @@ namespace dPanel.UI
             this.StatusGroupBox = new System.Windows.Forms.GroupBox();
             this.StatusPropertyGrid = new System.Windows.Forms.PropertyGrid();
             this.RefreshStatusButton = new System.Windows.Forms.Button();
+            this.ConfigTabPage = new System.Windows.Forms.TabPage();
+            this.ConfigButtonsPanel = new System.Windows.Forms.Panel();
+            this.GetConfigButton = new System.Windows.Forms.Button();
+            this.SendConfigButton = new System.Windows.Forms.Button();
+            this.LoadConfigButton = new System.Windows.Forms.Button();
+            this.SaveConfigButton = new System.Windows.Forms.Button();
+            this.EditCaptureButton = new System.Windows.Forms.Button();
+            this.NewCaptureButton = new System.Windows.Forms.Button();
+            this.GeneralTreeView = new dPanel.UI.DropDownTreeView();
+            this.ConfigTablesTabControl = new System.Windows.Forms.TabControl();
+            this.AnalogTabPage = new System.Windows.Forms.TabPage();
+            this.AnalogGridView = new System.Windows.Forms.DataGridView();
+            this.DigitalTabPage = new System.Windows.Forms.TabPage();
+            this.DigitalGridView = new System.Windows.Forms.DataGridView();
+            this.CapturesTabPage = new System.Windows.Forms.TabPage();
+            this.CapturesGridView = new System.Windows.Forms.DataGridView();
+            this.EbiTrackUnitTabPage = new System.Windows.Forms.TabPage();
+            this.EbiTrackUnitGridView = new System.Windows.Forms.DataGridView();
+            this.EbiTrackAcquireTabPage = new System.Windows.Forms.TabPage();
+            this.EbiTrackAcquireGridView = new System.Windows.Forms.DataGridView();
             this.panel1.SuspendLayout();
             this.toolStrip1.SuspendLayout();
             this.panel10.SuspendLayout();
@@ -82,6 +102,19 @@ namespace dPanel.UI
             this.CommsTabPage.SuspendLayout();
             this.CommandsGroupBox.SuspendLayout();
             this.StatusGroupBox.SuspendLayout();
+            this.ConfigTabPage.SuspendLayout();
+            this.ConfigButtonsPanel.SuspendLayout();
+            this.ConfigTablesTabControl.SuspendLayout();
+            this.AnalogTabPage.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.AnalogGridView)).BeginInit();
+            this.DigitalTabPage.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.DigitalGridView)).BeginInit();
+            this.CapturesTabPage.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.CapturesGridView)).BeginInit();
+            this.EbiTrackUnitTabPage.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.EbiTrackUnitGridView)).BeginInit();
+            this.EbiTrackAcquireTabPage.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.EbiTrackAcquireGridView)).BeginInit();
             this.SuspendLayout();
             // 
             // panel1
@@ -338,6 +371,7 @@ namespace dPanel.UI
             // MainTabControl
             // 
             this.MainTabControl.Controls.Add(this.CommsTabPage);
+            this.MainTabControl.Controls.Add(this.ConfigTabPage);
             this.MainTabControl.Dock = System.Windows.Forms.DockStyle.Fill;
             this.MainTabControl.Location = new System.Drawing.Point(0, 132);
             this.MainTabControl.Name = "MainTabControl";
@@ -491,6 +525,236 @@ namespace dPanel.UI
             this.RefreshStatusButton.UseVisualStyleBackColor = true;
             this.RefreshStatusButton.Click += new System.EventHandler(this.RefreshStatusButton_Click);
             // 
+            // ConfigTabPage
+            // 
+            this.ConfigTabPage.Controls.Add(this.ConfigTablesTabControl);
+            this.ConfigTabPage.Controls.Add(this.GeneralTreeView);
+            this.ConfigTabPage.Controls.Add(this.ConfigButtonsPanel);
+            this.ConfigTabPage.Location = new System.Drawing.Point(4, 22);
+            this.ConfigTabPage.Name = "ConfigTabPage";
+            this.ConfigTabPage.Padding = new System.Windows.Forms.Padding(3);
+            this.ConfigTabPage.Size = new System.Drawing.Size(761, 403);
+            this.ConfigTabPage.TabIndex = 1;
+            this.ConfigTabPage.Text = "Config";
+            this.ConfigTabPage.UseVisualStyleBackColor = true;
+            // 
+            // ConfigButtonsPanel
+            // 
+            this.ConfigButtonsPanel.Controls.Add(this.GetConfigButton);
+            this.ConfigButtonsPanel.Controls.Add(this.SendConfigButton);
+            this.ConfigButtonsPanel.Controls.Add(this.LoadConfigButton);
+            this.ConfigButtonsPanel.Controls.Add(this.SaveConfigButton);
+            this.ConfigButtonsPanel.Controls.Add(this.EditCaptureButton);
+            this.ConfigButtonsPanel.Controls.Add(this.NewCaptureButton);
+            this.ConfigButtonsPanel.Dock = System.Windows.Forms.DockStyle.Top;
+            this.ConfigButtonsPanel.Location = new System.Drawing.Point(3, 3);
+            this.ConfigButtonsPanel.Name = "ConfigButtonsPanel";
+            this.ConfigButtonsPanel.Size = new System.Drawing.Size(755, 32);
+            this.ConfigButtonsPanel.TabIndex = 0;
+            // 
+            // GetConfigButton
+            // 
+            this.GetConfigButton.Location = new System.Drawing.Point(3, 4);
+            this.GetConfigButton.Name = "GetConfigButton";
+            this.GetConfigButton.Size = new System.Drawing.Size(105, 23);
+            this.GetConfigButton.TabIndex = 0;
+            this.GetConfigButton.Text = "Get From Logger";
+            this.GetConfigButton.UseVisualStyleBackColor = true;
+            this.GetConfigButton.Click += new System.EventHandler(this.GetConfigButton_Click);
+            // 
+            // SendConfigButton
+            // 
+            this.SendConfigButton.Location = new System.Drawing.Point(118, 4);
+            this.SendConfigButton.Name = "SendConfigButton";
+            this.SendConfigButton.Size = new System.Drawing.Size(105, 23);
+            this.SendConfigButton.TabIndex = 1;
+            this.SendConfigButton.Text = "Send To Logger";
+            this.SendConfigButton.UseVisualStyleBackColor = true;
+            this.SendConfigButton.Click += new System.EventHandler(this.SendConfigButton_Click);
+            // 
+            // LoadConfigButton
+            // 
+            this.LoadConfigButton.Location = new System.Drawing.Point(233, 4);
+            this.LoadConfigButton.Name = "LoadConfigButton";
+            this.LoadConfigButton.Size = new System.Drawing.Size(105, 23);
+            this.LoadConfigButton.TabIndex = 2;
+            this.LoadConfigButton.Text = "Load...";
+            this.LoadConfigButton.UseVisualStyleBackColor = true;
+            this.LoadConfigButton.Click += new System.EventHandler(this.LoadConfigButton_Click);
+            // 
+            // SaveConfigButton
+            // 
+            this.SaveConfigButton.Location = new System.Drawing.Point(348, 4);
+            this.SaveConfigButton.Name = "SaveConfigButton";
+            this.SaveConfigButton.Size = new System.Drawing.Size(105, 23);
+            this.SaveConfigButton.TabIndex = 3;
+            this.SaveConfigButton.Text = "Save...";
+            this.SaveConfigButton.UseVisualStyleBackColor = true;
+            this.SaveConfigButton.Click += new System.EventHandler(this.SaveConfigButton_Click);
+            // 
+            // EditCaptureButton
+            // 
+            this.EditCaptureButton.Location = new System.Drawing.Point(483, 4);
+            this.EditCaptureButton.Name = "EditCaptureButton";
+            this.EditCaptureButton.Size = new System.Drawing.Size(105, 23);
+            this.EditCaptureButton.TabIndex = 4;
+            this.EditCaptureButton.Text = "Edit Capture...";
+            this.EditCaptureButton.UseVisualStyleBackColor = true;
+            this.EditCaptureButton.Click += new System.EventHandler(this.EditCaptureButton_Click);
+            // 
+            // NewCaptureButton
+            // 
+            this.NewCaptureButton.Location = new System.Drawing.Point(598, 4);
+            this.NewCaptureButton.Name = "NewCaptureButton";
+            this.NewCaptureButton.Size = new System.Drawing.Size(105, 23);
+            this.NewCaptureButton.TabIndex = 5;
+            this.NewCaptureButton.Text = "New Capture...";
+            this.NewCaptureButton.UseVisualStyleBackColor = true;
+            this.NewCaptureButton.Click += new System.EventHandler(this.NewCaptureButton_Click);
+            // 
+            // GeneralTreeView
+            // 
+            this.GeneralTreeView.Dock = System.Windows.Forms.DockStyle.Left;
+            this.GeneralTreeView.HideSelection = false;
+            this.GeneralTreeView.Location = new System.Drawing.Point(3, 35);
+            this.GeneralTreeView.Name = "GeneralTreeView";
+            this.GeneralTreeView.NotifySelectedEvent = null;
+            this.GeneralTreeView.Size = new System.Drawing.Size(260, 365);
+            this.GeneralTreeView.TabIndex = 1;
+            this.GeneralTreeView.AfterLabelEdit += new System.Windows.Forms.NodeLabelEditEventHandler(this.GeneralTreeView_AfterLabelEdit);
+            this.GeneralTreeView.DoubleClick += new System.EventHandler(this.GeneralTreeView_DoubleClick);
+            this.GeneralTreeView.KeyDown += new System.Windows.Forms.KeyEventHandler(this.GeneralTreeView_KeyDown);
+            this.GeneralTreeView.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.GeneralTreeView_KeyPress);
+            this.GeneralTreeView.MouseLeave += new System.EventHandler(this.GeneralTreeView_MouseLeave);
+            this.GeneralTreeView.MouseMove += new System.Windows.Forms.MouseEventHandler(this.GeneralTreeView_MouseMove);
+            // 
+            // ConfigTablesTabControl
+            // 
+            this.ConfigTablesTabControl.Controls.Add(this.AnalogTabPage);
+            this.ConfigTablesTabControl.Controls.Add(this.DigitalTabPage);
+            this.ConfigTablesTabControl.Controls.Add(this.CapturesTabPage);
+            this.ConfigTablesTabControl.Controls.Add(this.EbiTrackUnitTabPage);
+            this.ConfigTablesTabControl.Controls.Add(this.EbiTrackAcquireTabPage);
+            this.ConfigTablesTabControl.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.ConfigTablesTabControl.Location = new System.Drawing.Point(263, 35);
+            this.ConfigTablesTabControl.Name = "ConfigTablesTabControl";
+            this.ConfigTablesTabControl.SelectedIndex = 0;
+            this.ConfigTablesTabControl.Size = new System.Drawing.Size(495, 365);
+            this.ConfigTablesTabControl.TabIndex = 2;
+            // 
+            // AnalogTabPage
+            // 
+            this.AnalogTabPage.Controls.Add(this.AnalogGridView);
+            this.AnalogTabPage.Location = new System.Drawing.Point(4, 22);
+            this.AnalogTabPage.Name = "AnalogTabPage";
+            this.AnalogTabPage.Size = new System.Drawing.Size(487, 339);
+            this.AnalogTabPage.TabIndex = 0;
+            this.AnalogTabPage.Text = "Analogue";
+            this.AnalogTabPage.UseVisualStyleBackColor = true;
+            // 
+            // AnalogGridView
+            // 
+            this.AnalogGridView.AllowUserToAddRows = false;
+            this.AnalogGridView.AllowUserToDeleteRows = false;
+            this.AnalogGridView.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.Fill;
+            this.AnalogGridView.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.AnalogGridView.Location = new System.Drawing.Point(0, 0);
+            this.AnalogGridView.Name = "AnalogGridView";
+            this.AnalogGridView.Size = new System.Drawing.Size(487, 339);
+            this.AnalogGridView.TabIndex = 0;
+            this.AnalogGridView.CellValidating += new System.Windows.Forms.DataGridViewCellValidatingEventHandler(this.AnalogGridView_CellValidating);
+            this.AnalogGridView.CellToolTipTextNeeded += new System.Windows.Forms.DataGridViewCellToolTipTextNeededEventHandler(this.AnalogGridView_CellToolTipTextNeeded);
+            // 
+            // DigitalTabPage
+            // 
+            this.DigitalTabPage.Controls.Add(this.DigitalGridView);
+            this.DigitalTabPage.Location = new System.Drawing.Point(4, 22);
+            this.DigitalTabPage.Name = "DigitalTabPage";
+            this.DigitalTabPage.Size = new System.Drawing.Size(487, 339);
+            this.DigitalTabPage.TabIndex = 1;
+            this.DigitalTabPage.Text = "Digital";
+            this.DigitalTabPage.UseVisualStyleBackColor = true;
+            // 
+            // DigitalGridView
+            // 
+            this.DigitalGridView.AllowUserToAddRows = false;
+            this.DigitalGridView.AllowUserToDeleteRows = false;
+            this.DigitalGridView.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.Fill;
+            this.DigitalGridView.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.DigitalGridView.Location = new System.Drawing.Point(0, 0);
+            this.DigitalGridView.Name = "DigitalGridView";
+            this.DigitalGridView.Size = new System.Drawing.Size(487, 339);
+            this.DigitalGridView.TabIndex = 0;
+            this.DigitalGridView.CellValidating += new System.Windows.Forms.DataGridViewCellValidatingEventHandler(this.DigitalGridView_CellValidating);
+            // 
+            // CapturesTabPage
+            // 
+            this.CapturesTabPage.Controls.Add(this.CapturesGridView);
+            this.CapturesTabPage.Location = new System.Drawing.Point(4, 22);
+            this.CapturesTabPage.Name = "CapturesTabPage";
+            this.CapturesTabPage.Size = new System.Drawing.Size(487, 339);
+            this.CapturesTabPage.TabIndex = 2;
+            this.CapturesTabPage.Text = "Captures";
+            this.CapturesTabPage.UseVisualStyleBackColor = true;
+            // 
+            // CapturesGridView
+            // 
+            this.CapturesGridView.AllowUserToAddRows = false;
+            this.CapturesGridView.AllowUserToDeleteRows = false;
+            this.CapturesGridView.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.Fill;
+            this.CapturesGridView.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.CapturesGridView.Location = new System.Drawing.Point(0, 0);
+            this.CapturesGridView.Name = "CapturesGridView";
+            this.CapturesGridView.ReadOnly = true;
+            this.CapturesGridView.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
+            this.CapturesGridView.Size = new System.Drawing.Size(487, 339);
+            this.CapturesGridView.TabIndex = 0;
+            this.CapturesGridView.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.CapturesGridView_CellDoubleClick);
+            // 
+            // EbiTrackUnitTabPage
+            // 
+            this.EbiTrackUnitTabPage.Controls.Add(this.EbiTrackUnitGridView);
+            this.EbiTrackUnitTabPage.Location = new System.Drawing.Point(4, 22);
+            this.EbiTrackUnitTabPage.Name = "EbiTrackUnitTabPage";
+            this.EbiTrackUnitTabPage.Size = new System.Drawing.Size(487, 339);
+            this.EbiTrackUnitTabPage.TabIndex = 3;
+            this.EbiTrackUnitTabPage.Text = "EbiTrack Units";
+            this.EbiTrackUnitTabPage.UseVisualStyleBackColor = true;
+            // 
+            // EbiTrackUnitGridView
+            // 
+            this.EbiTrackUnitGridView.AllowUserToAddRows = false;
+            this.EbiTrackUnitGridView.AllowUserToDeleteRows = false;
+            this.EbiTrackUnitGridView.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.Fill;
+            this.EbiTrackUnitGridView.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.EbiTrackUnitGridView.Location = new System.Drawing.Point(0, 0);
+            this.EbiTrackUnitGridView.Name = "EbiTrackUnitGridView";
+            this.EbiTrackUnitGridView.Size = new System.Drawing.Size(487, 339);
+            this.EbiTrackUnitGridView.TabIndex = 0;
+            this.EbiTrackUnitGridView.CellValidating += new System.Windows.Forms.DataGridViewCellValidatingEventHandler(this.EbiTrack_CellValidating);
+            // 
+            // EbiTrackAcquireTabPage
+            // 
+            this.EbiTrackAcquireTabPage.Controls.Add(this.EbiTrackAcquireGridView);
+            this.EbiTrackAcquireTabPage.Location = new System.Drawing.Point(4, 22);
+            this.EbiTrackAcquireTabPage.Name = "EbiTrackAcquireTabPage";
+            this.EbiTrackAcquireTabPage.Size = new System.Drawing.Size(487, 339);
+            this.EbiTrackAcquireTabPage.TabIndex = 4;
+            this.EbiTrackAcquireTabPage.Text = "EbiTrack Acquire On Change";
+            this.EbiTrackAcquireTabPage.UseVisualStyleBackColor = true;
+            // 
+            // EbiTrackAcquireGridView
+            // 
+            this.EbiTrackAcquireGridView.AllowUserToAddRows = false;
+            this.EbiTrackAcquireGridView.AllowUserToDeleteRows = false;
+            this.EbiTrackAcquireGridView.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.Fill;
+            this.EbiTrackAcquireGridView.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.EbiTrackAcquireGridView.Location = new System.Drawing.Point(0, 0);
+            this.EbiTrackAcquireGridView.Name = "EbiTrackAcquireGridView";
+            this.EbiTrackAcquireGridView.Size = new System.Drawing.Size(487, 339);
+            this.EbiTrackAcquireGridView.TabIndex = 0;
+            this.EbiTrackAcquireGridView.CellValidating += new System.Windows.Forms.DataGridViewCellValidatingEventHandler(this.EbiTrack_CellValidating);
+            // 
             // notifyIcon1
             // 
             this.notifyIcon1.Text = "notifyIcon1";
@@ -536,6 +800,19 @@ namespace dPanel.UI
             this.CommsTabPage.ResumeLayout(false);
             this.CommandsGroupBox.ResumeLayout(false);
             this.StatusGroupBox.ResumeLayout(false);
+            this.ConfigTabPage.ResumeLayout(false);
+            this.ConfigButtonsPanel.ResumeLayout(false);
+            this.ConfigTablesTabControl.ResumeLayout(false);
+            this.AnalogTabPage.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.AnalogGridView)).EndInit();
+            this.DigitalTabPage.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.DigitalGridView)).EndInit();
+            this.CapturesTabPage.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.CapturesGridView)).EndInit();
+            this.EbiTrackUnitTabPage.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.EbiTrackUnitGridView)).EndInit();
+            this.EbiTrackAcquireTabPage.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.EbiTrackAcquireGridView)).EndInit();
             this.ResumeLayout(false);
 
         }
@@ -586,5 +863,25 @@ namespace dPanel.UI
         private System.Windows.Forms.GroupBox StatusGroupBox;
         private System.Windows.Forms.PropertyGrid StatusPropertyGrid;
         private System.Windows.Forms.Button RefreshStatusButton;
+        private System.Windows.Forms.TabPage ConfigTabPage;
+        private System.Windows.Forms.Panel ConfigButtonsPanel;
+        private System.Windows.Forms.Button GetConfigButton;
+        private System.Windows.Forms.Button SendConfigButton;
+        private System.Windows.Forms.Button LoadConfigButton;
+        private System.Windows.Forms.Button SaveConfigButton;
+        private System.Windows.Forms.Button EditCaptureButton;
+        private System.Windows.Forms.Button NewCaptureButton;
+        private dPanel.UI.DropDownTreeView GeneralTreeView;
+        private System.Windows.Forms.TabControl ConfigTablesTabControl;
+        private System.Windows.Forms.TabPage AnalogTabPage;
+        private System.Windows.Forms.DataGridView AnalogGridView;
+        private System.Windows.Forms.TabPage DigitalTabPage;
+        private System.Windows.Forms.DataGridView DigitalGridView;
+        private System.Windows.Forms.TabPage CapturesTabPage;
+        private System.Windows.Forms.DataGridView CapturesGridView;
+        private System.Windows.Forms.TabPage EbiTrackUnitTabPage;
+        private System.Windows.Forms.DataGridView EbiTrackUnitGridView;
+        private System.Windows.Forms.TabPage EbiTrackAcquireTabPage;
+        private System.Windows.Forms.DataGridView EbiTrackAcquireGridView;
     }
 }

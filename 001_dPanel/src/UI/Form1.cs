@@ -16,6 +16,7 @@ using System.Windows.Forms.DataVisualization.Charting;
 using dPanel.ProtoRPC;
 using dPanel.Utility;
 using dPanel.ViewModel;
+using dPanel.ViewModel.EbiTrackConfiguration;
 using dPanel.ViewModel.QueryResults;
 using dPanel.ViewModel.Status;
 using ProtoBuf;
@@ -23,6 +24,7 @@ using DorbeVan.Commands;
 using DorbeVan.GeneratedProtoBufCode;
 using DorbeVan.Utilities;
 using System.IO.Ports;
+using System.Xml.Serialization;
 
 
 namespace dPanel.UI
@@ -162,7 +164,9 @@ namespace dPanel.UI
             _firmwareUpgradePresenter = new FirmwareUpgradePresenter(_connection, this, this);
             FirmwareFilenameLabel.DataBindings.Add("Text", _firmwareUpgradePresenter, "FirmwareFileName");
             SetTimeDateTimePicker.DataBindings.Add("Value", _commandsPresenter, "SelectedDateTime", true, DataSourceUpdateMode.OnPropertyChanged);
+            GeneralTreeView.NotifySelectedEvent = GeneralTreeView_DropDownListSelectedChanged;
             _realTimeCfg = DefaultConfigurationCreator.CreateDefaultConfig();
+            ShowConfig(_realTimeCfg);
 
             _connection.SetLedCallbacks(FlashRx, FlashTx);
             
@@ -341,7 +345,7 @@ namespace dPanel.UI
 
         public string GetFileToSave(string defaultExtension, string filter = "All Files|*.*")
         {
-            var fileDialog = new SaveFileDialog { DefaultExt = defaultExtension, Filter = filter, RestoreDirectory = true };
+            var fileDialog = new SaveFileDialog { DefaultExt = defaultExtension, Filter = filter, RestoreDirectory = true, FileName = _configFileName };
             return fileDialog.ShowDialog() == DialogResult.OK ? fileDialog.FileName : null;
         }
         #endregion
@@ -1463,6 +1467,8 @@ namespace dPanel.UI
             RebootButton.Enabled = false;
             RestartCommsButton.Enabled = false;
             CommandsGroupBox.Enabled = _connection.IsConnected;
+            GetConfigButton.Enabled = SendConfigButton.Enabled = _connection.IsConnected;
+            EditCaptureButton.Enabled = NewCaptureButton.Enabled = _connection.IsConnected && _realTimeStatus.fwVerMaster >= MasterFirmwareRequiredForCaptures;
 
             // A missing package part counts as build 0.
             int masterBuildNumber = (((_firmwareUpgradePresenter == null) || (_firmwareUpgradePresenter._firmwarePackage == null) ||
@@ -1579,17 +1585,157 @@ namespace dPanel.UI
             {
                 // Example title: "dPanel Desktop v1-b2 Ser 1234 - Device 1106.7 Site default.xml
                 // *".
-                Text = FormName + " " + _loggerInfo +" " + _formFileName + " *";
+                Text = FormName + " " + _loggerInfo +" " + Path.GetFileName(_configFileName) + " *";
             }
             else
             {
-                Text = FormName + " " + _loggerInfo +" " + _formFileName;
+                Text = FormName + " " + _loggerInfo +" " + Path.GetFileName(_configFileName);
             }
         }
 
         bool _isConfigChanged = false;
         bool _hasConfigFileName = false;
         bool _hasThisLoggerConfig = false;
+
+        /// <summary>
+        /// Fills the general tree and the tables of the Config page from cfg.
+        /// </summary>
+        private void ShowConfig(RDCfg cfg)
+        {
+            _cfg = cfg;
+            _anaTable = new DataTable();
+            _digTable = new DataTable();
+            _capTable = new DataTable();
+            _genTree = new List<TreeNode>();
+            ConfigBinding.ConfigToDataTables(cfg, _anaTable, _digTable, _capTable, _genTree);
+            _ebiTrackUnitTable = EbiTrackUnitConfigPresenter.UnitConfigDataTable(cfg);
+            _ebiTrackAcquireOnChangeParametersTable = EbiTrackChannelAcquireOnChangeParametersPresenter.AcquireOnChangeParameterDataTable(cfg);
+
+            GeneralTreeView.Nodes.Clear();
+            GeneralTreeView.Nodes.AddRange(_genTree.ToArray());
+            AnalogGridView.DataSource = _anaTable;
+            DigitalGridView.DataSource = _digTable;
+            CapturesGridView.DataSource = _capTable;
+            EbiTrackUnitGridView.DataSource = _ebiTrackUnitTable;
+            EbiTrackAcquireGridView.DataSource = _ebiTrackAcquireOnChangeParametersTable;
+            // The captures table lists each capture; its triggers are edited in TriggerCaptureForm.
+            foreach (DataGridViewColumn column in CapturesGridView.Columns)
+                if (column.Name != ConfigBinding.capCfg_name && column.Name != ConfigBinding.capCfg_enable && column.Name != ConfigBinding.capCfg_push)
+                    MakeColumnInvisible(column);
+            SetRelativeColumnWidth(AnalogGridView, ConfigBinding.NameHeader, 200);
+            SetRelativeColumnWidth(DigitalGridView, ConfigBinding.NameHeader, 200);
+        }
+
+        /// <summary>
+        /// The config as the tree and the tables now hold it, or null when they do not convert.
+        /// </summary>
+        private RDCfg ConfigFromTables()
+        {
+            RDCfg cfg;
+            if (!ConfigBinding.DataTablesToConfig(out cfg, _anaTable, _digTable, _capTable, GeneralTreeView.Nodes))
+                return null;
+            EbiTrackConfigPresenter.UpdateEbiTrackConfigFromDataTables(cfg, _ebiTrackUnitTable, _ebiTrackAcquireOnChangeParametersTable, _cfg.ebiCfg != null ? _cfg.ebiCfg.pollTime : 999);
+            return cfg;
+        }
+
+        private void GetConfigButton_Click(object sender, EventArgs e)
+        {
+            if (!OfferGetConfigDialog()) return;
+            RDCfg cfg = _connection.VelnoriaCommands.GetConfiguration();
+            if (cfg == null)
+            {
+                ReportMessage("Could not download config from logger.");
+                return;
+            }
+            ShowConfig(cfg);
+            _hasThisLoggerConfig = true;
+            ConfigChanged(false);
+        }
+
+        private void SendConfigButton_Click(object sender, EventArgs e)
+        {
+            RDCfg cfg = ConfigFromTables();
+            if (cfg == null)
+            {
+                ReportMessage("The config holds values that cannot be sent.");
+                return;
+            }
+            int size = GetSerializedSizeOf(cfg);
+            if (size > MaximumSerializedConfigurationSize)
+            {
+                ReportMessage(String.Format("The config is too large to send: {0} bytes, where the logger takes at most {1}.", size, MaximumSerializedConfigurationSize));
+                return;
+            }
+            if (!_connection.VelnoriaCommands.SetConfiguration(cfg))
+            {
+                ReportMessage("Could not send config to logger.");
+                return;
+            }
+            _cfg = cfg;
+            _hasThisLoggerConfig = true;
+            ReportMessage("Config sent to logger.");
+        }
+
+        private void SaveConfigButton_Click(object sender, EventArgs e)
+        {
+            RDCfg cfg = ConfigFromTables();
+            string fileName = cfg == null ? null : GetFileToSave("xml", "Config files|*.xml|All Files|*.*");
+            if (fileName == null) return;
+            using (var stream = File.Create(fileName))
+                new XmlSerializer(typeof(RDCfg)).Serialize(stream, cfg);
+            _configFileName = fileName;
+            _hasConfigFileName = true;
+            ConfigChanged(false);
+        }
+
+        private void LoadConfigButton_Click(object sender, EventArgs e)
+        {
+            string fileName = GetFileToOpen("Config files|*.xml|All Files|*.*");
+            if (fileName == null) return;
+            try
+            {
+                using (var stream = File.OpenRead(fileName))
+                    ShowConfig((RDCfg)new XmlSerializer(typeof(RDCfg)).Deserialize(stream));
+            }
+            catch (Exception x)
+            {
+                ReportMessage("Cannot read config file: " + x.Message);
+                return;
+            }
+            _configFileName = fileName;
+            _hasConfigFileName = true;
+            _hasThisLoggerConfig = false;
+            ConfigChanged(false);
+        }
+
+        private void EditCaptureButton_Click(object sender, EventArgs e)
+        {
+            EditCapture(false);
+        }
+
+        private void NewCaptureButton_Click(object sender, EventArgs e)
+        {
+            EditCapture(true);
+        }
+
+        private void CapturesGridView_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
+        {
+            if (EditCaptureButton.Enabled && e.RowIndex >= 0) EditCapture(false);
+        }
+
+        /// <summary>
+        /// TriggerCaptureForm edits the captures of the config in place.
+        /// </summary>
+        private void EditCapture(bool createNewCapture)
+        {
+            RDCfg cfg = ConfigFromTables();
+            if (cfg == null) return;
+            var form = new TriggerCaptureForm();
+            form.DataSet(cfg, CapturesGridView.CurrentRow != null ? CapturesGridView.CurrentRow.Index : -1, createNewCapture);
+            form.ShowDialog();
+            ShowConfig(cfg);
+            ConfigChanged(true);
+        }
         
         #region other stuff
 
