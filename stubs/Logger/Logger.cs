@@ -82,6 +82,8 @@ namespace LoggerStandIn
                     case RDEnv.RDRPC.SDQUICKFORMAT:
                         EraseEvents();
                         return Ack("SD card erased");
+                    case RDEnv.RDRPC.STOPSTREAM:
+                        return Ack();
                     case RDEnv.RDRPC.REVERTCFG:
                         _config = DefaultConfig();
                         return Ack("Config reverted to default");

@@ -124,8 +124,12 @@ namespace LoggerStandIn
 
             public bool Usb { get; }
 
+            /// <summary>Set while chunked real-time envelopes are being sent on this connection.</summary>
+            public Streamer Streamer { get; private set; }
+
             public void Close()
             {
+                Streamer?.Stop();
                 _client.Close();
             }
 
@@ -140,6 +144,7 @@ namespace LoggerStandIn
                 }
                 finally
                 {
+                    Streamer?.Stop();
                     _client.Close();
                     _server.Forget(this);
                 }
@@ -189,6 +194,22 @@ namespace LoggerStandIn
 
             private bool ServeEnvelope(RDEnv request)
             {
+                if (Streamer != null)
+                {
+                    // Any request ends the stream: the terminating chunk goes first, then the reply.
+                    Streamer.Stop();
+                    Streamer = null;
+                    WriteChunk(new byte[0]);
+                }
+                if (request.rpc == RDEnv.RDRPC.STARTSTREAM)
+                {
+                    var header = Encoding.ASCII.GetBytes("HTTP/1.1 200 OK\r\nContent-Type: application/x-protobuf\r\nTransfer-Encoding: chunked\r\n\r\n");
+                    lock (_writeLock)
+                        _stream.Write(header, 0, header.Length);
+                    Streamer = new Streamer(_server.Logger, WriteChunk);
+                    Streamer.Start();
+                    return true;
+                }
                 var reply = _server.Logger.Handle(request, out var dropConnections);
                 var bytes = new MemoryStream();
                 Serializer.Serialize(bytes, reply);
@@ -207,6 +228,17 @@ namespace LoggerStandIn
                 {
                     _stream.Write(header, 0, header.Length);
                     _stream.Write(body, 0, body.Length);
+                }
+            }
+
+            private void WriteChunk(byte[] chunk)
+            {
+                var size = Encoding.ASCII.GetBytes(chunk.Length.ToString("X") + "\r\n");
+                lock (_writeLock)
+                {
+                    _stream.Write(size, 0, size.Length);
+                    _stream.Write(chunk, 0, chunk.Length);
+                    _stream.Write(new byte[] { 13, 10 }, 0, 2);
                 }
             }
 

@@ -34,15 +34,18 @@ namespace dPanel.ProtoRPC
             }
         }
 
+        private bool _isStreaming;
+
         public bool IsStreaming
         {
             get
             {
-                return false;
+                return _isStreaming;
             }
 
             private set
             {
+                _isStreaming = value;
             }
         }
         public LoggerComs(CommunicationChannel commsChannel)

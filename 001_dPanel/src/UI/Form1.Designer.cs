@@ -94,6 +94,13 @@ namespace dPanel.UI
             this.EbiTrackUnitGridView = new System.Windows.Forms.DataGridView();
             this.EbiTrackAcquireTabPage = new System.Windows.Forms.TabPage();
             this.EbiTrackAcquireGridView = new System.Windows.Forms.DataGridView();
+            this.RealTimeTabPage = new System.Windows.Forms.TabPage();
+            this.StreamingButtonsPanel = new System.Windows.Forms.Panel();
+            this.StartStreamingButton = new System.Windows.Forms.Button();
+            this.StopStreamingButton = new System.Windows.Forms.Button();
+            this.RealTimeStatusLabel = new System.Windows.Forms.Label();
+            this.RealTimeGraph = new dPanel.UI.ScrollingGraph(this.components);
+            this.RealTimeEbiTrack = new dPanel.UI.RealTimeEbiTrackControl();
             this.panel1.SuspendLayout();
             this.toolStrip1.SuspendLayout();
             this.panel10.SuspendLayout();
@@ -103,6 +110,8 @@ namespace dPanel.UI
             this.CommandsGroupBox.SuspendLayout();
             this.StatusGroupBox.SuspendLayout();
             this.ConfigTabPage.SuspendLayout();
+            this.RealTimeTabPage.SuspendLayout();
+            this.StreamingButtonsPanel.SuspendLayout();
             this.ConfigButtonsPanel.SuspendLayout();
             this.ConfigTablesTabControl.SuspendLayout();
             this.AnalogTabPage.SuspendLayout();
@@ -372,6 +381,7 @@ namespace dPanel.UI
             // 
             this.MainTabControl.Controls.Add(this.CommsTabPage);
             this.MainTabControl.Controls.Add(this.ConfigTabPage);
+            this.MainTabControl.Controls.Add(this.RealTimeTabPage);
             this.MainTabControl.Dock = System.Windows.Forms.DockStyle.Fill;
             this.MainTabControl.Location = new System.Drawing.Point(0, 132);
             this.MainTabControl.Name = "MainTabControl";
@@ -755,6 +765,77 @@ namespace dPanel.UI
             this.EbiTrackAcquireGridView.TabIndex = 0;
             this.EbiTrackAcquireGridView.CellValidating += new System.Windows.Forms.DataGridViewCellValidatingEventHandler(this.EbiTrack_CellValidating);
             // 
+            // RealTimeTabPage
+            // 
+            this.RealTimeTabPage.Controls.Add(this.RealTimeGraph);
+            this.RealTimeTabPage.Controls.Add(this.RealTimeEbiTrack);
+            this.RealTimeTabPage.Controls.Add(this.StreamingButtonsPanel);
+            this.RealTimeTabPage.Location = new System.Drawing.Point(4, 22);
+            this.RealTimeTabPage.Name = "RealTimeTabPage";
+            this.RealTimeTabPage.Padding = new System.Windows.Forms.Padding(3);
+            this.RealTimeTabPage.Size = new System.Drawing.Size(761, 403);
+            this.RealTimeTabPage.TabIndex = 2;
+            this.RealTimeTabPage.Text = "Real Time";
+            this.RealTimeTabPage.UseVisualStyleBackColor = true;
+            // 
+            // StreamingButtonsPanel
+            // 
+            this.StreamingButtonsPanel.Controls.Add(this.StartStreamingButton);
+            this.StreamingButtonsPanel.Controls.Add(this.StopStreamingButton);
+            this.StreamingButtonsPanel.Controls.Add(this.RealTimeStatusLabel);
+            this.StreamingButtonsPanel.Dock = System.Windows.Forms.DockStyle.Top;
+            this.StreamingButtonsPanel.Location = new System.Drawing.Point(3, 3);
+            this.StreamingButtonsPanel.Name = "StreamingButtonsPanel";
+            this.StreamingButtonsPanel.Size = new System.Drawing.Size(755, 32);
+            this.StreamingButtonsPanel.TabIndex = 0;
+            // 
+            // StartStreamingButton
+            // 
+            this.StartStreamingButton.Enabled = false;
+            this.StartStreamingButton.Location = new System.Drawing.Point(3, 4);
+            this.StartStreamingButton.Name = "StartStreamingButton";
+            this.StartStreamingButton.Size = new System.Drawing.Size(105, 23);
+            this.StartStreamingButton.TabIndex = 0;
+            this.StartStreamingButton.Text = "Start";
+            this.StartStreamingButton.UseVisualStyleBackColor = true;
+            this.StartStreamingButton.Click += new System.EventHandler(this.StartStreamingButton_Click);
+            // 
+            // StopStreamingButton
+            // 
+            this.StopStreamingButton.Enabled = false;
+            this.StopStreamingButton.Location = new System.Drawing.Point(118, 4);
+            this.StopStreamingButton.Name = "StopStreamingButton";
+            this.StopStreamingButton.Size = new System.Drawing.Size(105, 23);
+            this.StopStreamingButton.TabIndex = 1;
+            this.StopStreamingButton.Text = "Stop";
+            this.StopStreamingButton.UseVisualStyleBackColor = true;
+            this.StopStreamingButton.Click += new System.EventHandler(this.StopStreamingButton_Click);
+            // 
+            // RealTimeStatusLabel
+            // 
+            this.RealTimeStatusLabel.AutoSize = true;
+            this.RealTimeStatusLabel.Location = new System.Drawing.Point(240, 9);
+            this.RealTimeStatusLabel.Name = "RealTimeStatusLabel";
+            this.RealTimeStatusLabel.Size = new System.Drawing.Size(0, 13);
+            this.RealTimeStatusLabel.TabIndex = 2;
+            // 
+            // RealTimeGraph
+            // 
+            this.RealTimeGraph.BackColor = System.Drawing.SystemColors.Control;
+            this.RealTimeGraph.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.RealTimeGraph.Location = new System.Drawing.Point(3, 35);
+            this.RealTimeGraph.Name = "RealTimeGraph";
+            this.RealTimeGraph.Size = new System.Drawing.Size(505, 365);
+            this.RealTimeGraph.TabIndex = 1;
+            // 
+            // RealTimeEbiTrack
+            // 
+            this.RealTimeEbiTrack.Dock = System.Windows.Forms.DockStyle.Right;
+            this.RealTimeEbiTrack.Location = new System.Drawing.Point(508, 35);
+            this.RealTimeEbiTrack.Name = "RealTimeEbiTrack";
+            this.RealTimeEbiTrack.Size = new System.Drawing.Size(250, 365);
+            this.RealTimeEbiTrack.TabIndex = 2;
+            // 
             // notifyIcon1
             // 
             this.notifyIcon1.Text = "notifyIcon1";
@@ -801,6 +882,9 @@ namespace dPanel.UI
             this.CommandsGroupBox.ResumeLayout(false);
             this.StatusGroupBox.ResumeLayout(false);
             this.ConfigTabPage.ResumeLayout(false);
+            this.RealTimeTabPage.ResumeLayout(false);
+            this.StreamingButtonsPanel.ResumeLayout(false);
+            this.StreamingButtonsPanel.PerformLayout();
             this.ConfigButtonsPanel.ResumeLayout(false);
             this.ConfigTablesTabControl.ResumeLayout(false);
             this.AnalogTabPage.ResumeLayout(false);
@@ -864,6 +948,13 @@ namespace dPanel.UI
         private System.Windows.Forms.PropertyGrid StatusPropertyGrid;
         private System.Windows.Forms.Button RefreshStatusButton;
         private System.Windows.Forms.TabPage ConfigTabPage;
+        private System.Windows.Forms.TabPage RealTimeTabPage;
+        private System.Windows.Forms.Panel StreamingButtonsPanel;
+        private System.Windows.Forms.Button StartStreamingButton;
+        private System.Windows.Forms.Button StopStreamingButton;
+        private System.Windows.Forms.Label RealTimeStatusLabel;
+        private dPanel.UI.ScrollingGraph RealTimeGraph;
+        private dPanel.UI.RealTimeEbiTrackControl RealTimeEbiTrack;
         private System.Windows.Forms.Panel ConfigButtonsPanel;
         private System.Windows.Forms.Button GetConfigButton;
         private System.Windows.Forms.Button SendConfigButton;

@@ -1547,6 +1547,12 @@ namespace dPanel.UI
             {
                 FirmwareFileLabel.Text = String.Format("{0}-{1} [obsolete]", masterBuildNumber, slaveBuildNumber, wwwBuildNumber);
             }
+
+            // While streaming, commands that would reopen the channel wait until the stream stops.
+            StartStreamingButton.Enabled = _connection.IsConnected && !_connection.IsStreaming;
+            StopStreamingButton.Enabled = _connection.IsStreaming;
+            if (_connection.IsStreaming)
+                CommandsGroupBox.Enabled = GetConfigButton.Enabled = SendConfigButton.Enabled = UpgradeButton.Enabled = updateWeb.Enabled = false;
         }
 
         private void label20_Click(object sender, EventArgs e)
@@ -1877,6 +1883,120 @@ namespace dPanel.UI
         private const double RealTimeAnalogStartLagMs = 0;
 
         private ChannelTimer _realTimeRollingTimer;
+        private bool _streamingStopRequested;
+
+        private void StartStreamingButton_Click(object sender, EventArgs e)
+        {
+            if (!_realTimeInitialized)
+            {
+                // The graph's channels are named and scaled from the config's analogue inputs.
+                RealTimeGraph.Reset();
+                if (_realTimeCfg.anaCfg != null)
+                    foreach (RDAnaChCfg channel in _realTimeCfg.anaCfg.aip)
+                    {
+                        RealTimeGraph.SetName((int)channel.id, channel.name);
+                        RealTimeGraph.SetScale((int)channel.id, channel.anaScale.ma4, channel.anaScale.ma20, channel.anaScale.units);
+                    }
+                RealTimeEbiTrack.Reset();
+                _realTimeRollingTimer = new ChannelTimer(0, RealTimeRollingTick);
+                _realTimeInitialized = true;
+            }
+            _streamingStopRequested = false;
+            _connection.ExternalNotifyEnded = RealTimeEnded;
+            string error = _connection.ConnectStreaming(PrintStatusCallback, RealTimeDataReceived);
+            if (!string.IsNullOrEmpty(error))
+            {
+                ReportMessage(error);
+                return;
+            }
+            _realTimeRollingTimer.Restart(RealTimeSpeedMs);
+            updateButtons();
+        }
+
+        private void StopStreamingButton_Click(object sender, EventArgs e)
+        {
+            // The streaming thread sees the stop after its next envelope, sends STOPSTREAM and ends.
+            _streamingStopRequested = true;
+            StopStreamingButton.Enabled = false;
+            _connection.Close();
+        }
+
+        private void RealTimeRollingTick(int channel, double timeGap)
+        {
+            // Refresh paints at once; under Mono an Invalidate alone does not repaint the graph.
+            InvokeFlashLedCallbackIfRequired(() => { RealTimeGraph.TimeMoved(timeGap); RealTimeGraph.Refresh(); });
+        }
+
+        /// <summary>
+        /// Called on the streaming thread with each envelope it accepts.
+        /// </summary>
+        private void RealTimeDataReceived(RDEnv envelope)
+        {
+            InvokeFlashLedCallbackIfRequired(() => ShowRealTimeEnvelope(envelope));
+        }
+
+        private void ShowRealTimeEnvelope(RDEnv envelope)
+        {
+            switch (envelope.rpc)
+            {
+                case RDEnv.RDRPC.RDENV_SA380_STREAM:
+                    // Slave samples, 8 bytes each, timed from the most recent status.
+                    for (int i = 0; i + 8 <= envelope.payload.Length; i += 8)
+                        ShowSample(new SlaveSamplePresenter(envelope.payload.Skip(i).Take(8).ToArray(), _mostRecentStatusTime));
+                    return;
+                case RDEnv.RDRPC.RDENV_RT_STREAM:
+                    _realTimeStatus = DorbeVan.RpcMessaging.RpcMessenger.DecodeEnvelopePayload<RDStat>(envelope.payload) ?? _realTimeStatus;
+                    _mostRecentStatusTime = new JavaTime(_realTimeStatus.tim);
+                    RealTimeStatusLabel.Text = _mostRecentStatusTime.DateTime.ToString(LoggerStatusDateFormat);
+                    break;
+                case RDEnv.RDRPC.RDENV_IP_INFO:
+                    _realTimeStatus.gprsIP = DorbeVan.RpcMessaging.RpcMessenger.DecodeEnvelopePayload<RD_IPs>(envelope.payload);
+                    break;
+                case RDEnv.RDRPC.RDENV_COMS_CLIST:
+                    _realTimeStatus.comsCliStat = DorbeVan.RpcMessaging.RpcMessenger.DecodeEnvelopePayload<RDComsCliStat>(envelope.payload);
+                    break;
+            }
+            StatusPropertyGrid.SelectedObject = new StatusPresenter(_realTimeStatus);
+        }
+
+        private void ShowSample(SlaveSamplePresenter sample)
+        {
+            ChannelDecoder channel = sample.Channel;
+            if (channel.EventType == EventType.Analogue)
+                RealTimeGraph.SetValue((int)channel.ChannelNumber, new JavaTime(sample.Timestamp), sample.SampleAsFloat);
+            else if (channel.EventType == EventType.EbiTrack && channel.EbiTrackFunctionCode == EbiTrackFunctionCode.ErrorReport)
+                RealTimeEbiTrack.SetIErr(channel.EbiTrackErrorCode);
+            else if (channel.EventType == EventType.EbiTrack && channel.EbiTrackFunctionCode == EbiTrackFunctionCode.AnalogueOrDigitalValue)
+                switch (channel.EbiTrackDatabaseId)
+                {
+                    case 1: RealTimeEbiTrack.SetTemperature(sample.SampleAsFloat); break;
+                    case 2: RealTimeEbiTrack.SetVpsu(sample.SampleAsFloat); break;
+                    case 21: RealTimeEbiTrack.SetConn(sample.SampleAsUInt); break;
+                    case 27: RealTimeEbiTrack.SetRelayVo(sample.SampleAsFloat); break;
+                    case 28: RealTimeEbiTrack.SetRelayVi(sample.SampleAsFloat); break;
+                    case 29: RealTimeEbiTrack.SetSideBandiUsb(sample.SampleAsFloat); break;
+                    case 30: RealTimeEbiTrack.SetSideBandiLsb(sample.SampleAsFloat); break;
+                    case 31: RealTimeEbiTrack.SetAverageSideBandCurrent(sample.SampleAsFloat); break;
+                }
+        }
+
+        /// <summary>
+        /// Called on the streaming thread when the stream ends: after a stop the logger is asked for
+        /// its status again; a lost connection is reported and the window shows it disconnected.
+        /// </summary>
+        private void RealTimeEnded(string reason)
+        {
+            InvokeFlashLedCallbackIfRequired(() =>
+            {
+                _realTimeRollingTimer.Stop();
+                if (reason != "Normal exit")
+                    ReportMessage(reason);
+                else if (_streamingStopRequested)
+                    ConnectCommand(false, false);
+                else
+                    ShowDisconnectedState();
+            });
+        }
     
         #endregion
     }
