@@ -79,7 +79,7 @@ namespace Tests
 
                 window.YesNo = DialogResult.Yes;
                 window.Click("EraseSdCardButton_Click");
-                Assert.EndsWith("SD card erased", standIn.Logger.Syslog.Single());
+                Assert.EndsWith("Database re-initialised", standIn.Logger.Syslog.Single());
                 window.Click("RevertConfigButton_Click");
 
                 Assert.Equal(DefaultConfigurationCreator.CreateDefaultConfig().unitCfg.siteName, standIn.Logger.Config.unitCfg.siteName);

@@ -121,7 +121,7 @@ namespace Tests
 
                 Assert.Equal("Restart Comms Command OK", window.Messages.Single());
                 Assert.Equal("Disconnected", window.Text("ConnectionLabel"));
-                Assert.Contains(standIn.Logger.Syslog, line => line.EndsWith("Comms restarted"));
+                Assert.Contains(standIn.Logger.Syslog, line => line.EndsWith("Comms server started"));
             }
         }
 

@@ -27,7 +27,6 @@ namespace LoggerStandIn
         private uint _ntpStat = NtpInit;
         private ulong _pushEvents;
         private uint _lastClientIp;
-        private readonly List<string> _syslog = new List<string>();
 
         public Logger(LoggerOptions options)
         {
@@ -43,8 +42,6 @@ namespace LoggerStandIn
         public RDCfg Config { get { lock (_lock) return Copy(_config); } }
 
         public RDStat Status { get { lock (_lock) return BuildStatus(); } }
-
-        public IList<string> Syslog { get { lock (_lock) return _syslog.ToList(); } }
 
         /// <summary>Answers one request; dropConnections asks the server to close the TCP/IP side.</summary>
         public RDEnv Handle(RDEnv request, out bool dropConnections)
@@ -67,26 +64,28 @@ namespace LoggerStandIn
                         _ntpStat = NtpInit;
                         ProgramPendingImages();
                         dropConnections = true;
-                        return Ack("Rebooted");
+                        return Ack(6, "Restarting system");
                     case RDEnv.RDRPC.RESTARTCOMMS:
                         _mimConStart = _modemStart = Now;
                         dropConnections = true;
-                        return Ack("Comms restarted");
+                        return Ack(132, "Comms server started");
                     case RDEnv.RDRPC.SYNCNTP:
                         _ntpStat = NtpSleep;
                         _ntpLastSync = Now;
-                        return Ack("NTP synchronised");
+                        return Ack(153, "SNTP response");
                     case RDEnv.RDRPC.SYNCPUSH:
                         _pushEvents = 0;
-                        return Ack("Comms queue cleared");
+                        return Ack(28, "Database push pointers synchronised");
                     case RDEnv.RDRPC.SDQUICKFORMAT:
                         EraseEvents();
-                        return Ack("SD card erased");
+                        return Ack(27, "Database re-initialised");
+                    case RDEnv.RDRPC.GETHIST:
+                        return History(Decode<RDQuery>(request.payload));
                     case RDEnv.RDRPC.STOPSTREAM:
                         return Ack();
                     case RDEnv.RDRPC.REVERTCFG:
                         _config = DefaultConfig();
-                        return Ack("Config reverted to default");
+                        return Ack(14, "New configuration (default)");
                     default:
                         return HandleMore(request) ?? Nak(request.rpc + " is not served by the logger stand-in");
                 }
@@ -104,14 +103,15 @@ namespace LoggerStandIn
             if (config.timeSpecified)
             {
                 _clockOffsetMs = config.time - (long)JavaTime.JavaTimeFrom(DateTime.UtcNow);
-                Log("Time set to " + new JavaTime((ulong)config.time).DateTime.ToString("yyyy-MM-dd HH:mm:ss"));
+                Log(25, "Time set to " + new JavaTime((ulong)config.time).DateTime.ToString("yyyy-MM-dd HH:mm:ss"));
             }
             if (config.unitCfg != null || config.comsCfg != null || config.dipCfg != null || config.anaCfg != null ||
                 config.pushCfg != null || config.ebiCfg != null || config.capCfg != null)
             {
                 config.timeSpecified = false;
                 _config = config;
-                Log("Config received");
+                Log(14, "New configuration");
+                LogUnitParameters();
             }
             return Ack();
         }
@@ -171,15 +171,11 @@ namespace LoggerStandIn
             return config;
         }
 
-        private void Log(string text)
+        /// <summary>ACK, logging the syslog code and text given.</summary>
+        private RDEnv Ack(uint code = 0, string text = null)
         {
-            _syslog.Add(new JavaTime(Now).DateTime.ToString("yyyy-MM-dd HH:mm:ss") + " " + text);
-        }
-
-        private RDEnv Ack(string logText = null)
-        {
-            if (logText != null)
-                Log(logText);
+            if (text != null)
+                Log(code, text);
             return new RDEnv { rpc = RDEnv.RDRPC.ACK, manufID = ManufacturerId, devID = DeviceId };
         }
 

@@ -113,7 +113,7 @@ namespace LoggerStandIn
             Install(type);
             if (type == ImageRecord.ImageTypeCode.IMAGE_MASTER)
                 _masterStart = _slaveStart = Now;
-            return Ack(type + " programmed");
+            return Ack(18, "New firmware installed: " + type);
         }
 
         private void Install(ImageRecord.ImageTypeCode type)
@@ -133,7 +133,7 @@ namespace LoggerStandIn
                 if (ImageProblem(type) == null)
                 {
                     Install(type);
-                    Log(type + " programmed at reboot");
+                    Log(18, "New firmware installed at reboot: " + type);
                 }
         }
 

@@ -43,6 +43,7 @@ namespace LoggerStandIn
 
         public void Start()
         {
+            Logger.StartLogging();
             _listener = Listen(_options.Port, false);
             if (_options.UsbPort > 0)
                 _usbListener = Listen(_options.UsbPort, true);
@@ -50,6 +51,7 @@ namespace LoggerStandIn
 
         public void Stop()
         {
+            Logger.StopLogging();
             _listener.Stop();
             _usbListener?.Stop();
             DropConnections(c => true);

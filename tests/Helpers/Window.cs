@@ -39,10 +39,14 @@ namespace Tests
         public string FileToPick;
 
         /// <summary>
-        /// Called on each look at an open progress dialog, which closes itself; by default it
-        /// presses OK once the work is done.
+        /// Called on each look at an open progress dialog; by default it presses the firmware
+        /// dialog's OK once the work is done (the query dialog closes itself).
         /// </summary>
-        public Action<Form> OnProgressDialog = dialog => Press(dialog, "OkButton_Click", "FirmwareDownloadOkButton");
+        public Action<Form> OnProgressDialog = dialog =>
+        {
+            if (dialog is DownloadProgressDialog)
+                Press(dialog, "OkButton_Click", "FirmwareDownloadOkButton");
+        };
 
         /// <summary>Runs a dialog's button handler when that button is showing (or always, for no button).</summary>
         public static void Press(Form dialog, string handler, string button = null)

@@ -101,6 +101,17 @@ namespace dPanel.UI
             this.RealTimeStatusLabel = new System.Windows.Forms.Label();
             this.RealTimeGraph = new dPanel.UI.ScrollingGraph(this.components);
             this.RealTimeEbiTrack = new dPanel.UI.RealTimeEbiTrackControl();
+            System.Windows.Forms.DataVisualization.Charting.ChartArea chartArea1 = new System.Windows.Forms.DataVisualization.Charting.ChartArea();
+            System.Windows.Forms.DataVisualization.Charting.Series series1 = new System.Windows.Forms.DataVisualization.Charting.Series();
+            System.Windows.Forms.DataVisualization.Charting.Series series2 = new System.Windows.Forms.DataVisualization.Charting.Series();
+            this.HistoricTabPage = new System.Windows.Forms.TabPage();
+            this.HistoricQueryPanel = new System.Windows.Forms.Panel();
+            this.HistoricStartPicker = new System.Windows.Forms.DateTimePicker();
+            this.HistoricEndPicker = new System.Windows.Forms.DateTimePicker();
+            this.HistoricTypeComboBox = new System.Windows.Forms.ComboBox();
+            this.HistoricQueryButton = new System.Windows.Forms.Button();
+            this.HistoricGridView = new System.Windows.Forms.DataGridView();
+            this.HistoricChart = new System.Windows.Forms.DataVisualization.Charting.Chart();
             this.panel1.SuspendLayout();
             this.toolStrip1.SuspendLayout();
             this.panel10.SuspendLayout();
@@ -111,6 +122,9 @@ namespace dPanel.UI
             this.StatusGroupBox.SuspendLayout();
             this.ConfigTabPage.SuspendLayout();
             this.RealTimeTabPage.SuspendLayout();
+            this.HistoricTabPage.SuspendLayout();
+            this.HistoricQueryPanel.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.HistoricGridView)).BeginInit();
             this.StreamingButtonsPanel.SuspendLayout();
             this.ConfigButtonsPanel.SuspendLayout();
             this.ConfigTablesTabControl.SuspendLayout();
@@ -382,6 +396,7 @@ namespace dPanel.UI
             this.MainTabControl.Controls.Add(this.CommsTabPage);
             this.MainTabControl.Controls.Add(this.ConfigTabPage);
             this.MainTabControl.Controls.Add(this.RealTimeTabPage);
+            this.MainTabControl.Controls.Add(this.HistoricTabPage);
             this.MainTabControl.Dock = System.Windows.Forms.DockStyle.Fill;
             this.MainTabControl.Location = new System.Drawing.Point(0, 132);
             this.MainTabControl.Name = "MainTabControl";
@@ -836,6 +851,114 @@ namespace dPanel.UI
             this.RealTimeEbiTrack.Size = new System.Drawing.Size(250, 365);
             this.RealTimeEbiTrack.TabIndex = 2;
             // 
+            // HistoricTabPage
+            // 
+            this.HistoricTabPage.Controls.Add(this.HistoricGridView);
+            this.HistoricTabPage.Controls.Add(this.HistoricChart);
+            this.HistoricTabPage.Controls.Add(this.HistoricQueryPanel);
+            this.HistoricTabPage.Location = new System.Drawing.Point(4, 22);
+            this.HistoricTabPage.Name = "HistoricTabPage";
+            this.HistoricTabPage.Padding = new System.Windows.Forms.Padding(3);
+            this.HistoricTabPage.Size = new System.Drawing.Size(761, 403);
+            this.HistoricTabPage.TabIndex = 3;
+            this.HistoricTabPage.Text = "Historic";
+            this.HistoricTabPage.UseVisualStyleBackColor = true;
+            // 
+            // HistoricQueryPanel
+            // 
+            this.HistoricQueryPanel.Controls.Add(this.HistoricStartPicker);
+            this.HistoricQueryPanel.Controls.Add(this.HistoricEndPicker);
+            this.HistoricQueryPanel.Controls.Add(this.HistoricTypeComboBox);
+            this.HistoricQueryPanel.Controls.Add(this.HistoricQueryButton);
+            this.HistoricQueryPanel.Dock = System.Windows.Forms.DockStyle.Top;
+            this.HistoricQueryPanel.Location = new System.Drawing.Point(3, 3);
+            this.HistoricQueryPanel.Name = "HistoricQueryPanel";
+            this.HistoricQueryPanel.Size = new System.Drawing.Size(755, 32);
+            this.HistoricQueryPanel.TabIndex = 0;
+            // 
+            // HistoricStartPicker
+            // 
+            this.HistoricStartPicker.CustomFormat = "dd MMM yyyy HH:mm:ss";
+            this.HistoricStartPicker.Format = System.Windows.Forms.DateTimePickerFormat.Custom;
+            this.HistoricStartPicker.Location = new System.Drawing.Point(3, 6);
+            this.HistoricStartPicker.Name = "HistoricStartPicker";
+            this.HistoricStartPicker.Size = new System.Drawing.Size(160, 20);
+            this.HistoricStartPicker.TabIndex = 0;
+            // 
+            // HistoricEndPicker
+            // 
+            this.HistoricEndPicker.CustomFormat = "dd MMM yyyy HH:mm:ss";
+            this.HistoricEndPicker.Format = System.Windows.Forms.DateTimePickerFormat.Custom;
+            this.HistoricEndPicker.Location = new System.Drawing.Point(169, 6);
+            this.HistoricEndPicker.Name = "HistoricEndPicker";
+            this.HistoricEndPicker.Size = new System.Drawing.Size(160, 20);
+            this.HistoricEndPicker.TabIndex = 1;
+            // 
+            // HistoricTypeComboBox
+            // 
+            this.HistoricTypeComboBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.HistoricTypeComboBox.Items.AddRange(new object[] {
+            "Internal Temperature (1)",
+            "PSU Voltage (2)",
+            "Ave. Side-Band Current (31)",
+            "Relay Voltage and Current (27)",
+            "Side-Band Currents (29)",
+            "Digital (0)",
+            "System Error (20)",
+            "Unit Parameters (15)",
+            "Captures",
+            "Syslog"});
+            this.HistoricTypeComboBox.Location = new System.Drawing.Point(335, 5);
+            this.HistoricTypeComboBox.Name = "HistoricTypeComboBox";
+            this.HistoricTypeComboBox.Size = new System.Drawing.Size(300, 21);
+            this.HistoricTypeComboBox.TabIndex = 2;
+            // 
+            // HistoricQueryButton
+            // 
+            this.HistoricQueryButton.Enabled = false;
+            this.HistoricQueryButton.Location = new System.Drawing.Point(645, 4);
+            this.HistoricQueryButton.Name = "HistoricQueryButton";
+            this.HistoricQueryButton.Size = new System.Drawing.Size(105, 23);
+            this.HistoricQueryButton.TabIndex = 3;
+            this.HistoricQueryButton.Text = "Query";
+            this.HistoricQueryButton.UseVisualStyleBackColor = true;
+            this.HistoricQueryButton.Click += new System.EventHandler(this.HistoricQueryButton_Click);
+            // 
+            // HistoricGridView
+            // 
+            this.HistoricGridView.AllowUserToAddRows = false;
+            this.HistoricGridView.AllowUserToDeleteRows = false;
+            this.HistoricGridView.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.Fill;
+            this.HistoricGridView.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.HistoricGridView.Location = new System.Drawing.Point(3, 35);
+            this.HistoricGridView.Name = "HistoricGridView";
+            this.HistoricGridView.ReadOnly = true;
+            this.HistoricGridView.Size = new System.Drawing.Size(755, 185);
+            this.HistoricGridView.TabIndex = 1;
+            // 
+            // HistoricChart
+            // 
+            chartArea1.Name = "ChartArea1";
+            chartArea1.AxisX.LabelStyle.Format = "HH:mm:ss";
+            chartArea1.CursorX.IsUserSelectionEnabled = true;
+            this.HistoricChart.ChartAreas.Add(chartArea1);
+            this.HistoricChart.Dock = System.Windows.Forms.DockStyle.Bottom;
+            this.HistoricChart.Location = new System.Drawing.Point(3, 220);
+            this.HistoricChart.Name = "HistoricChart";
+            series1.ChartArea = "ChartArea1";
+            series1.ChartType = System.Windows.Forms.DataVisualization.Charting.SeriesChartType.Line;
+            series1.Name = "Series1";
+            series1.XValueType = System.Windows.Forms.DataVisualization.Charting.ChartValueType.DateTime;
+            series2.ChartArea = "ChartArea1";
+            series2.ChartType = System.Windows.Forms.DataVisualization.Charting.SeriesChartType.Line;
+            series2.Name = "Series2";
+            series2.XValueType = System.Windows.Forms.DataVisualization.Charting.ChartValueType.DateTime;
+            this.HistoricChart.Series.Add(series1);
+            this.HistoricChart.Series.Add(series2);
+            this.HistoricChart.Size = new System.Drawing.Size(755, 180);
+            this.HistoricChart.TabIndex = 2;
+            this.HistoricChart.MouseUp += new System.Windows.Forms.MouseEventHandler(this.Chart_MouseUp);
+            // 
             // notifyIcon1
             // 
             this.notifyIcon1.Text = "notifyIcon1";
@@ -883,6 +1006,9 @@ namespace dPanel.UI
             this.StatusGroupBox.ResumeLayout(false);
             this.ConfigTabPage.ResumeLayout(false);
             this.RealTimeTabPage.ResumeLayout(false);
+            this.HistoricTabPage.ResumeLayout(false);
+            this.HistoricQueryPanel.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.HistoricGridView)).EndInit();
             this.StreamingButtonsPanel.ResumeLayout(false);
             this.StreamingButtonsPanel.PerformLayout();
             this.ConfigButtonsPanel.ResumeLayout(false);
@@ -949,6 +1075,14 @@ namespace dPanel.UI
         private System.Windows.Forms.Button RefreshStatusButton;
         private System.Windows.Forms.TabPage ConfigTabPage;
         private System.Windows.Forms.TabPage RealTimeTabPage;
+        private System.Windows.Forms.TabPage HistoricTabPage;
+        private System.Windows.Forms.Panel HistoricQueryPanel;
+        private System.Windows.Forms.DateTimePicker HistoricStartPicker;
+        private System.Windows.Forms.DateTimePicker HistoricEndPicker;
+        private System.Windows.Forms.ComboBox HistoricTypeComboBox;
+        private System.Windows.Forms.Button HistoricQueryButton;
+        private System.Windows.Forms.DataGridView HistoricGridView;
+        private System.Windows.Forms.DataVisualization.Charting.Chart HistoricChart;
         private System.Windows.Forms.Panel StreamingButtonsPanel;
         private System.Windows.Forms.Button StartStreamingButton;
         private System.Windows.Forms.Button StopStreamingButton;

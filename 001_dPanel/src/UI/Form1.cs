@@ -21,6 +21,7 @@ using dPanel.ViewModel.QueryResults;
 using dPanel.ViewModel.Status;
 using ProtoBuf;
 using DorbeVan.Commands;
+using DorbeVan.HistoricQueries;
 using DorbeVan.GeneratedProtoBufCode;
 using DorbeVan.Utilities;
 using System.IO.Ports;
@@ -165,6 +166,8 @@ namespace dPanel.UI
             FirmwareFilenameLabel.DataBindings.Add("Text", _firmwareUpgradePresenter, "FirmwareFileName");
             SetTimeDateTimePicker.DataBindings.Add("Value", _commandsPresenter, "SelectedDateTime", true, DataSourceUpdateMode.OnPropertyChanged);
             GeneralTreeView.NotifySelectedEvent = GeneralTreeView_DropDownListSelectedChanged;
+            HistoricStartPicker.Value = DateTime.UtcNow.AddHours(-1);
+            HistoricEndPicker.Value = DateTime.UtcNow;
             _realTimeCfg = DefaultConfigurationCreator.CreateDefaultConfig();
             ShowConfig(_realTimeCfg);
 
@@ -1097,6 +1100,74 @@ namespace dPanel.UI
                     SimpleMessageBox.Show(query.ErrorMessage, null);
         }
 
+        /// <summary>
+        /// The channel each entry of HistoricTypeComboBox asks for; captures and syslog follow them.
+        /// </summary>
+        private static readonly uint[] HistoricChannels = { 1, 2, 31, 27, 29, 0, 20, 15 };
+
+        private void HistoricQueryButton_Click(object sender, EventArgs e)
+        {
+            // The pickers hold UTC times.
+            DateTime start = HistoricStartPicker.Value, end = HistoricEndPicker.Value;
+            int index = Math.Max(HistoricTypeComboBox.SelectedIndex, 0);
+            uint channel = index < HistoricChannels.Length ? HistoricChannels[index] : 0;
+            HistoricChart.Series[0].Points.Clear();
+            HistoricChart.Series[1].Points.Clear();
+            try
+            {
+                if (index == HistoricChannels.Length)
+                {
+                    var captures = QueryHistory(start, end, (q, s, t) => ReceiveCapturesEvents(q.GetHistoricCaptureEvents(s, t, null)), (q, s, t) => ReceiveCapturesEvents(q.GetHistoricCaptureEvents(s, t, null)));
+                    int capture = Math.Max(_realTimeCfg.capCfg.cap.FindIndex(c => c.enable), 0);
+                    HistoricGridView.DataSource = CapturesEventsPresenter.CreateDataTable(captures, _realTimeCfg, (uint)capture, true, true, true);
+                }
+                else if (index > HistoricChannels.Length)
+                    HistoricGridView.DataSource = SyslogsPresenter.CreateDataTable(QueryHistory(start, end, (q, s, t) => ReceiveSyslogEvents(q.GetHistoricSyslogEvents(s, t)), (q, s, t) => ReceiveSyslogEvents(q.GetHistoricSyslogEvents(s, t))));
+                else switch (GetDataTypeFromChannelNumber(channel))
+                {
+                    case HistoricDataType.Analogue:
+                        var analogue = QueryHistory(start, end, (q, s, t) => ReceiveAnalogueEvents(q.GetHistoricEbiTrackAnalogueEvents(s, t, channel)), (q, s, t) => ReceiveAnalogueEvents(q.GetHistoricEbiTrackAnalogueEvents(s, t, channel)));
+                        HistoricGridView.DataSource = AnalogueEventsPresenter.CreateDataTable(analogue, channel);
+                        AnalogueEventsPresenter.AddEventsToChart(analogue, HistoricChart);
+                        break;
+                    case HistoricDataType.PairedAnalogue:
+                        Func<RDAnaPrEvts, PairedAnalogueEventsPresenter> paired = events => events == null ? null : new PairedAnalogueEventsPresenter(events);
+                        var pairs = QueryHistory(start, end, (q, s, t) => paired(q.GetHistoricEbiTrackPairedEvents(s, t, channel)), (q, s, t) => paired(q.GetHistoricEbiTrackPairedEvents(s, t, channel)));
+                        HistoricGridView.DataSource = PairedAnalogueEventsPresenter.CreateDataTable(channel, pairs);
+                        PairedAnalogueEventsPresenter.AddEventsToChart(pairs, HistoricChart);
+                        break;
+                    case HistoricDataType.Digital:
+                        HistoricGridView.DataSource = DigitalEventsPresenter.CreateEbiTrackDataTable(QueryHistory(start, end, (q, s, t) => ReceiveDigitalEvents(q.GetHistoricEbiTrackDigitalEvents(s, t, channel)), (q, s, t) => ReceiveDigitalEvents(q.GetHistoricEbiTrackDigitalEvents(s, t, channel))), _realTimeCfg);
+                        break;
+                    case HistoricDataType.Error:
+                        Func<RDEbiErEvts, EbiTrackErrorCodeEventsPresenter> errors = events => events == null ? null : new EbiTrackErrorCodeEventsPresenter(events);
+                        HistoricGridView.DataSource = EbiTrackErrorCodeEventsPresenter.CreateDataTable(QueryHistory(start, end, (q, s, t) => errors(q.GetHistoricEbiTrackErrorEvents(s, t, channel)), (q, s, t) => errors(q.GetHistoricEbiTrackErrorEvents(s, t, channel))));
+                        break;
+                    case HistoricDataType.UnitParameters:
+                        Func<RDEbiUnitEvts, EbiTrackUnitEventsPresenter> units = events => events == null ? null : new EbiTrackUnitEventsPresenter(events);
+                        HistoricGridView.DataSource = EbiTrackUnitEventsPresenter.CreateDataTable(QueryHistory(start, end, (q, s, t) => units(q.GetHistoricEbiTrackUnitEvents(s, t, channel)), (q, s, t) => units(q.GetHistoricEbiTrackUnitEvents(s, t, channel))));
+                        break;
+                }
+            }
+            catch (Exception x)
+            {
+                ReportMessage(x.Message);
+            }
+        }
+
+        /// <summary>
+        /// Pages through the logger's events from start to end behind the progress dialog: the
+        /// first page by time, the next ones from the tick after the last event received.
+        /// </summary>
+        private List<T> QueryHistory<T>(DateTime start, DateTime end, Func<HistoricQuery, DateTime, DateTime, EventsPresenter<T>> byTime, Func<HistoricQuery, ulong, DateTime, EventsPresenter<T>> byTick) where T : EventPresenter
+        {
+            var query = new LoggerQuery<T>(start, end, (s, t) => byTime(_connection.HistoricQuery, s, t), (tick, t) => byTick(_connection.HistoricQuery, tick, t));
+            var dlg = new ModalProgressDialog();
+            dlg.SetTimeRange(start, end);
+            RunBackgroundQuery(dlg, query);
+            return query.EventTable;
+        }
+
         #endregion
 
         #region DropDownTreeView event handling
@@ -1549,7 +1620,7 @@ namespace dPanel.UI
             }
 
             // While streaming, commands that would reopen the channel wait until the stream stops.
-            StartStreamingButton.Enabled = _connection.IsConnected && !_connection.IsStreaming;
+            StartStreamingButton.Enabled = HistoricQueryButton.Enabled = _connection.IsConnected && !_connection.IsStreaming;
             StopStreamingButton.Enabled = _connection.IsStreaming;
             if (_connection.IsStreaming)
                 CommandsGroupBox.Enabled = GetConfigButton.Enabled = SendConfigButton.Enabled = UpgradeButton.Enabled = updateWeb.Enabled = false;

@@ -26,7 +26,7 @@ namespace dPanel.ViewModel.QueryResults
             // Each event's time is the message time plus the sum of the deltas of the events
             // before it. For example, with tim T and deltas 100 and 250, the events fall at T,
             // T+100 and T+350. The last event's delta is added but never used.
-            JavaTime stepTime = _time;
+            JavaTime stepTime = new JavaTime(_rdAnaEvts.tim);
             foreach (RDAnaEvt evt in _rdAnaEvts.evt)
             {
                 _events.Add(new AnalogueEventPresenter(stepTime.DateTime, evt.val, evt.tick));

@@ -30,12 +30,15 @@ namespace dPanel.ViewModel.QueryResults
         public CapturesEventsPresenter(RDCapEvt e)
         {
             _rdCapEvts = new RDCapEvts();
+            _time = new DorbeVan.Utilities.JavaTime(e.tim);
             _events.Add(new CapturesEventPresenter(e));
         }
 
         public CapturesEventsPresenter(RDCapEvts rdCapEvts)
         {
             _rdCapEvts = rdCapEvts;
+            // The batch carries no time of its own: it starts at its first capture.
+            _time = new DorbeVan.Utilities.JavaTime(_rdCapEvts.evt.Count > 0 ? _rdCapEvts.evt[0].tim : 0);
             foreach (var evt in _rdCapEvts.evt)
                 _events.Add(new CapturesEventPresenter(evt));
         }

@@ -22,7 +22,7 @@ namespace dPanel.ViewModel.QueryResults
         {
             _rdDigEvts = rdDigEvts;
             _time = new DorbeVan.Utilities.JavaTime(_rdDigEvts.tim);
-            var time = _time;
+            var time = new DorbeVan.Utilities.JavaTime(_rdDigEvts.tim);
             foreach (var evt in _rdDigEvts.evt)
             {
                 // Event times are built up from timeDelta in the same way as the unit events, so

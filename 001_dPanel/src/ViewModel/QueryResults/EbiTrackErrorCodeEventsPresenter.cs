@@ -22,7 +22,7 @@ namespace dPanel.ViewModel.QueryResults
             _rdEbiErEvts = rdEbiErEvts;
             _time = new JavaTime(_rdEbiErEvts.tim);
 
-            var time = _time;
+            var time = new JavaTime(_rdEbiErEvts.tim);
             foreach (var evt in _rdEbiErEvts.evt)
             {
                 // Each event gets the running time before its own timeDelta is added. For deltas

@@ -19,9 +19,8 @@ namespace dPanel.ViewModel.QueryResults
         {
             _rdEbiUnitEvts = rdEbiUnitEvts;
             _time = new DorbeVan.Utilities.JavaTime(_rdEbiUnitEvts.tim);
-            // time refers to the same JavaTime object as _time. If JavaTime is a reference type,
-            // moving it forward in the loop also moves StartTime on to the end of the batch.
-            var time = _time;
+            // A copy of the start time, so moving it forward in the loop leaves StartTime alone.
+            var time = new DorbeVan.Utilities.JavaTime(_rdEbiUnitEvts.tim);
             foreach (var evt in _rdEbiUnitEvts.evt)
             {
                 _events.Add(new EbiTrackUnitEventPresenter(time.DateTime, evt.parms));

@@ -23,9 +23,8 @@ namespace dPanel.ViewModel.QueryResults
             _rdAnaPrEvts = rdAnaPrEvts;
             _time = new JavaTime(_rdAnaPrEvts.tim);
 
-            // currentTime is the same object as _time, not a copy, unless JavaTime is a struct. If
-            // it is a class, StartTime ends up reporting the time after the last delta.
-            JavaTime currentTime = _time;
+            // A copy of the start time, so moving it forward in the loop leaves StartTime alone.
+            JavaTime currentTime = new JavaTime(_rdAnaPrEvts.tim);
             foreach (RDAnaPrEvt evt in _rdAnaPrEvts.evt)
             {
                 _events.Add(new PairedAnalogueEventPresenter(currentTime.DateTime, evt.val1, evt.val2));
