@@ -11,22 +11,11 @@ namespace Tests
 {
     public class CommsPageTests
     {
-        private static Window Connected(params string[] args)
-        {
-            var window = new Window(args);
-            if (args.Length == 0)
-            {
-                window.Get<ToolStripTextBox>("IpAddressTextBox").Text = "127.0.0.1";
-                window.Click("ConnectButton_Click");
-            }
-            return window;
-        }
-
         [Fact]
         public void SetsTheLoggersTimeFromThePickerAndFromThePc()
         {
             using (var standIn = new StandIn())
-            using (var window = Connected())
+            using (var window = Window.Connected())
             {
                 var picked = new DateTime(2030, 5, 6, 7, 8, 9);
                 window.Get<DateTimePicker>("SetTimeDateTimePicker").Value = picked;
@@ -43,7 +32,7 @@ namespace Tests
         public void NtpSyncAndClearQueueReportTheirResult()
         {
             using (var standIn = new StandIn())
-            using (var window = Connected())
+            using (var window = Window.Connected())
             {
                 window.Click("SetTimeSyncButton_Click");
                 window.Click("ClearCommsQueueButton_Click");
@@ -65,7 +54,7 @@ namespace Tests
         public void EraseAndRevertAskFirst()
         {
             using (var standIn = new StandIn())
-            using (var window = Connected())
+            using (var window = Window.Connected())
             {
                 var sent = standIn.Logger.Config;
                 sent.unitCfg.siteName = "Edited site";
@@ -93,7 +82,7 @@ namespace Tests
         public void ShowsTheStatusAtConnectAndRefreshesIt()
         {
             using (var standIn = new StandIn())
-            using (var window = Connected())
+            using (var window = Window.Connected())
             {
                 var grid = window.Get<PropertyGrid>("StatusPropertyGrid");
                 var status = (StatusPresenter)grid.SelectedObject;
@@ -122,7 +111,7 @@ namespace Tests
         public void OpensTheWebConfigToolOverTcp()
         {
             using (new StandIn())
-            using (var window = Connected())
+            using (var window = Window.Connected())
             {
                 var browser = OpenInBrowser(window);
 
@@ -135,7 +124,7 @@ namespace Tests
         public void OpensTheWebConfigToolOverUsbThroughTheBridge()
         {
             using (var standIn = new StandIn())
-            using (var window = Connected("serial", standIn.SerialPort()))
+            using (var window = new Window("serial", standIn.SerialPort()))
             {
                 var browser = OpenInBrowser(window);
                 window.Click("ConnectButton_Click");
@@ -150,7 +139,7 @@ namespace Tests
         public void SaysWhyThereIsNoWebConfigTool()
         {
             using (new StandIn(webTool: false))
-            using (var window = Connected())
+            using (var window = Window.Connected())
             {
                 window.Click("WebConfigButton_Click");
                 Assert.Equal("The logger's firmware is incomplete: it has no web config tool. Please upgrade its firmware.", window.Messages.Single());

@@ -10,14 +10,6 @@ namespace Tests
 {
     public class ConfigEditorTests
     {
-        private static Window Connected()
-        {
-            var window = new Window();
-            window.Get<ToolStripTextBox>("IpAddressTextBox").Text = "127.0.0.1";
-            window.Click("ConnectButton_Click");
-            return window;
-        }
-
         private static void EditCell(Window window, string grid, int column, int row, string text)
         {
             var args = (DataGridViewCellValidatingEventArgs)typeof(DataGridViewCellValidatingEventArgs).GetConstructors()
@@ -41,7 +33,7 @@ namespace Tests
         public void GetsTheLoggersConfigAndSendsItBackEdited()
         {
             using (var standIn = new StandIn())
-            using (var window = Connected())
+            using (var window = Window.Connected())
             {
                 window.Click("GetConfigButton_Click");
                 var tree = window.Get<TreeView>("GeneralTreeView");
@@ -83,7 +75,7 @@ namespace Tests
         public void RefusesToSendAConfigOverTheSizeLimit()
         {
             using (var standIn = new StandIn())
-            using (var window = Connected())
+            using (var window = Window.Connected())
             {
                 foreach (DataGridViewRow row in window.Get<DataGridView>("DigitalGridView").Rows)
                     row.Cells[1].Value = new string('x', 120);
@@ -118,7 +110,7 @@ namespace Tests
         public void EditsACaptureOnlyForFirmwareThatHasCaptures()
         {
             using (var standIn = new StandIn())
-            using (var window = Connected())
+            using (var window = Window.Connected())
             {
                 Assert.True(window.Get<Button>("NewCaptureButton").Enabled);
                 TriggerCaptureForm(window, form =>
@@ -136,6 +128,26 @@ namespace Tests
                 window.Call("updateButtons");
                 Assert.False(window.Get<Button>("NewCaptureButton").Enabled);
             }
+        }
+
+        [Fact]
+        public void TriggerCaptureFormKeepsAPairsHalvesTogether()
+        {
+            var config = DefaultConfigurationCreator.CreateDefaultConfig();
+            var (first, second) = (config.capCfg.cap[2], config.capCfg.cap[5]);
+            first.enable = true;
+            first.name = "Points 7A";
+            first.dir = 1;
+            first.pair = 5;
+
+            using (var form = new dPanel.UI.TriggerCaptureForm())
+            {
+                form.DataSet(config, 5, false);
+                Assert.Equal(2, Window.Field(form, "selectedCaptureIndex"));
+            }
+
+            Assert.Equal(new object[] { 2u, "Points 7A", true, -1, 2u }, new object[] { second.pair, second.name, second.enable, second.dir, second.offset });
+            Assert.Equal(new object[] { 5u, 2u }, new object[] { first.pair, first.offset });
         }
 
         private static void TriggerCaptureForm(Window window, System.Action<Form> edit)

@@ -36,14 +36,6 @@ namespace Tests
             FirmwareImages.Package(_directory, name, ("master.bin", FirmwareImages.Image(master)),
                 ("slave.bin", FirmwareImages.Image(slave, validCrc: validSlave)), ("webpages.bin", FirmwareImages.Image(www, payloadPages: 6)));
 
-        private static Window Connected()
-        {
-            var window = new Window();
-            window.Get<ToolStripTextBox>("IpAddressTextBox").Text = "127.0.0.1";
-            window.Click("ConnectButton_Click");
-            return window;
-        }
-
         [Fact]
         public void SelectsAPackageAndReportsFilesItCannotUse()
         {
@@ -74,7 +66,7 @@ namespace Tests
         public void UpgradesTheLoggerToThePackagesBuilds()
         {
             using (var standIn = new StandIn())
-            using (var window = Connected())
+            using (var window = Window.Connected())
             {
                 PickerOf(window).File = Package("new.zip", 620, 615, 105);
                 window.Click("FirmwareSelectButton_Click");
@@ -98,7 +90,7 @@ namespace Tests
         public void InstallsTheConfigToolOnlyWhenTheLoggerRunsThePackagesBuilds()
         {
             using (var standIn = new StandIn())
-            using (var window = Connected())
+            using (var window = Window.Connected())
             {
                 PickerOf(window).File = Package("www.zip", 612, 605, 110);
                 window.Click("FirmwareSelectButton_Click");

@@ -12,14 +12,6 @@ namespace Tests
 {
     public class HistoricQueryTests
     {
-        private static Window Connected()
-        {
-            var window = new Window();
-            window.Get<ToolStripTextBox>("IpAddressTextBox").Text = "127.0.0.1";
-            window.Click("ConnectButton_Click");
-            return window;
-        }
-
         private static DataTable Query(Window window, int type, DateTime start, DateTime end)
         {
             window.Get<DateTimePicker>("HistoricStartPicker").Value = start;
@@ -33,7 +25,7 @@ namespace Tests
         public void ShowsTheLoggersEventsForTheRangeInTheGridAndChart()
         {
             using (var standIn = new StandIn())
-            using (var window = Connected())
+            using (var window = Window.Connected())
             {
                 var start = new JavaTime(standIn.Logger.Now).DateTime;
                 window.Wait(3500);
@@ -54,7 +46,7 @@ namespace Tests
         public void ReportsAnEmptyRangeAndAFailedQuery()
         {
             var standIn = new StandIn();
-            using (var window = Connected())
+            using (var window = Window.Connected())
             {
                 Query(window, 3, DateTime.UtcNow.AddHours(-3), DateTime.UtcNow.AddHours(-2));
                 standIn.Dispose();

@@ -14,9 +14,7 @@ namespace Tests
     {
         private static Window Streaming()
         {
-            var window = new Window();
-            window.Get<ToolStripTextBox>("IpAddressTextBox").Text = "127.0.0.1";
-            window.Click("ConnectButton_Click");
+            var window = Window.Connected();
             window.Click("StartStreamingButton_Click");
             window.Wait(1500);
             return window;

@@ -13,6 +13,15 @@ namespace Tests
     {
         // Showing the window runs Form1_Load and Form1_Shown, which connects when asked to.
         public Window(params string[] args) : base(() => new Form1(args)) { }
+
+        /// <summary>The window connected over TCP/IP to the stand-in on 127.0.0.1.</summary>
+        public static Window Connected()
+        {
+            var window = new Window();
+            window.Get<ToolStripTextBox>("IpAddressTextBox").Text = "127.0.0.1";
+            window.Click("ConnectButton_Click");
+            return window;
+        }
     }
 
     /// <summary>
@@ -60,7 +69,7 @@ namespace Tests
         public object Call(string method, params object[] args) =>
             typeof(T).GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(Form, args);
 
-        public T Get<T>(string field) => (T)Field(Form, field);
+        public TValue Get<TValue>(string field) => (TValue)Field(Form, field);
 
         public string Text(string control)
         {
