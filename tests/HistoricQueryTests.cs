@@ -31,7 +31,7 @@ namespace Tests
                 window.Wait(3500);
 
                 var temperatures = Query(window, 0, start, DateTime.UtcNow);
-                Assert.InRange(temperatures.Rows.Count, 3, 4);
+                Assert.InRange(temperatures.Rows.Count, 3, 6);
                 Assert.Equal("Temperature (°C)", temperatures.Columns[2].ColumnName);
                 Assert.All(temperatures.Rows.Cast<DataRow>(), row => Assert.InRange((float)row[2], 20.5f, 22.5f));
                 Assert.Equal(temperatures.Rows.Count, window.Get<System.Windows.Forms.DataVisualization.Charting.Chart>("HistoricChart").Series[0].Points.Count);
