@@ -70,16 +70,16 @@ namespace LoggerStandIn
             lock (_lock)
             {
                 ulong now = Now;
+                var status = BuildStatus();
+                status.tim = now;
                 var envelopes = new List<RDEnv>();
                 if (tick % 10 == 0 || now >> 16 != _lastStreamedStatus >> 16)
                 {
-                    var status = BuildStatus();
-                    status.tim = _lastStreamedStatus = now;
+                    _lastStreamedStatus = now;
                     envelopes.Add(Reply(RDEnv.RDRPC.RDENV_RT_STREAM, status));
                 }
                 if (tick % 50 == 0)
                 {
-                    var status = BuildStatus();
                     envelopes.Add(Reply(RDEnv.RDRPC.RDENV_IP_INFO, status.gprsIP ?? status.ethIP));
                     envelopes.Add(Reply(RDEnv.RDRPC.RDENV_COMS_CLIST, status.comsCliStat));
                 }
