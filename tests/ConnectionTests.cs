@@ -21,6 +21,7 @@ namespace Tests
             using (var standIn = new StandIn())
             using (var window = new Window())
             {
+                Assert.Equal(100, window.Get<ToolStripTextBox>("IpAddressTextBox").Width);
                 ConnectOverTcp(window);
 
                 Assert.Equal("Connected", window.Text("ConnectionLabel"));

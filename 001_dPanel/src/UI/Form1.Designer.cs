@@ -211,6 +211,7 @@ namespace dPanel.UI
             // IpAddressTextBox
             // 
             this.IpAddressTextBox.Name = "IpAddressTextBox";
+            this.IpAddressTextBox.TextBox.MinimumSize = new System.Drawing.Size(100, 0);
             this.IpAddressTextBox.Size = new System.Drawing.Size(100, 25);
             // 
             // toolStripSeparator2
