@@ -123,6 +123,7 @@ namespace Tests
                 var captures = window.Get<DataGridView>("CapturesGridView");
                 Assert.Contains(captures.Rows.Cast<DataGridViewRow>(), row => (string)row.Cells[ConfigBinding.capCfg_name].Value == "Point 12 swing" && (bool)row.Cells[ConfigBinding.capCfg_enable].Value);
                 Assert.EndsWith("*", window.Form.Text);
+                Assert.Empty(window.Messages);
 
                 window.Get<RDStat>("_realTimeStatus").fwVerMaster = 390;
                 window.Call("updateButtons");

@@ -719,7 +719,6 @@ namespace dPanel.UI
                 if (!c.enable)  // set it back to the new state if it never completes...
                     c.name = "<NEW>";
             }
-            Close();
             this.DialogResult = System.Windows.Forms.DialogResult.OK;
         }
 
