@@ -8,6 +8,7 @@ using System.Net;
 using System.Text;
 using DorbeVan.Commands;
 using DorbeVan.GeneratedProtoBufCode;
+using DorbeVan.RpcMessaging;
 using DorbeVan.Utilities;
 using ProtoBuf;
 
@@ -186,22 +187,18 @@ namespace LoggerStandIn
 
         private RDEnv Reply<T>(RDEnv.RDRPC rpc, T payload)
         {
-            var bytes = new MemoryStream();
-            Serializer.Serialize(bytes, payload);
-            return new RDEnv { rpc = rpc, manufID = ManufacturerId, devID = DeviceId, payload = bytes.ToArray() };
+            return new RDEnv { rpc = rpc, manufID = ManufacturerId, devID = DeviceId, payload = Encode(payload) };
         }
 
-        private static T Decode<T>(byte[] payload) where T : class
+        internal static byte[] Encode<T>(T value)
         {
-            try
-            {
-                return Serializer.Deserialize<T>(new MemoryStream(payload ?? new byte[0]));
-            }
-            catch
-            {
-                return null;
-            }
+            var bytes = new MemoryStream();
+            Serializer.Serialize(bytes, value);
+            return bytes.ToArray();
         }
+
+        /// <summary>An envelope without a payload carries an empty message.</summary>
+        private static T Decode<T>(byte[] payload) => RpcMessenger.DecodeEnvelopePayload<T>(payload ?? new byte[0]);
 
         private static T Copy<T>(T value) => Serializer.DeepClone(value);
     }

@@ -213,9 +213,7 @@ namespace LoggerStandIn
                     return true;
                 }
                 var reply = _server.Logger.Handle(request, out var dropConnections);
-                var bytes = new MemoryStream();
-                Serializer.Serialize(bytes, reply);
-                Write("200 OK", "application/x-protobuf", bytes.ToArray());
+                Write("200 OK", "application/x-protobuf", Logger.Encode(reply));
                 // A serial line has no connection to drop, so only the TCP/IP side is closed.
                 if (dropConnections)
                     _server.DropConnections(c => !c.Usb);

@@ -8,7 +8,6 @@ using System.Collections.Generic;
 using System.IO;
 using System.Threading;
 using DorbeVan.GeneratedProtoBufCode;
-using ProtoBuf;
 
 namespace LoggerStandIn
 {
@@ -46,11 +45,7 @@ namespace LoggerStandIn
                 for (int tick = 0; !_stop; tick++)
                 {
                     foreach (var envelope in _logger.RealTimeEnvelopes(tick))
-                    {
-                        var bytes = new MemoryStream();
-                        Serializer.Serialize(bytes, envelope);
-                        _writeChunk(bytes.ToArray());
-                    }
+                        _writeChunk(Logger.Encode(envelope));
                     Thread.Sleep(100);
                 }
             }
