@@ -125,6 +125,12 @@ namespace Tests
                 Assert.EndsWith("*", window.Form.Text);
                 Assert.Empty(window.Messages);
 
+                window.Get<TabControl>("MainTabControl").SelectedTab = window.Get<TabPage>("ConfigTabPage");
+                window.Get<TabControl>("ConfigTablesTabControl").SelectedTab = window.Get<TabPage>("CapturesTabPage");
+                window.Wait(200);
+                Assert.Equal(new[] { ConfigBinding.capCfg_push, ConfigBinding.capCfg_enable, ConfigBinding.capCfg_name },
+                    captures.Columns.Cast<DataGridViewColumn>().Where(column => column.Visible).Select(column => column.Name));
+
                 window.Get<RDStat>("_realTimeStatus").fwVerMaster = 390;
                 window.Call("updateButtons");
                 Assert.False(window.Get<Button>("NewCaptureButton").Enabled);

@@ -736,6 +736,7 @@ namespace dPanel.UI
             this.CapturesGridView.Size = new System.Drawing.Size(487, 339);
             this.CapturesGridView.TabIndex = 0;
             this.CapturesGridView.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.CapturesGridView_CellDoubleClick);
+            this.CapturesGridView.DataBindingComplete += new System.Windows.Forms.DataGridViewBindingCompleteEventHandler(this.CapturesGridView_DataBindingComplete);
             // 
             // EbiTrackUnitTabPage
             // 

@@ -1695,10 +1695,6 @@ namespace dPanel.UI
             CapturesGridView.DataSource = _capTable;
             EbiTrackUnitGridView.DataSource = _ebiTrackUnitTable;
             EbiTrackAcquireGridView.DataSource = _ebiTrackAcquireOnChangeParametersTable;
-            // The captures table lists each capture; its triggers are edited in TriggerCaptureForm.
-            foreach (DataGridViewColumn column in CapturesGridView.Columns)
-                if (column.Name != ConfigBinding.capCfg_name && column.Name != ConfigBinding.capCfg_enable && column.Name != ConfigBinding.capCfg_push)
-                    MakeColumnInvisible(column);
             SetRelativeColumnWidth(AnalogGridView, ConfigBinding.NameHeader, 200);
             SetRelativeColumnWidth(DigitalGridView, ConfigBinding.NameHeader, 200);
         }
@@ -1793,6 +1789,15 @@ namespace dPanel.UI
         private void NewCaptureButton_Click(object sender, EventArgs e)
         {
             EditCapture(true);
+        }
+
+        private void CapturesGridView_DataBindingComplete(object sender, DataGridViewBindingCompleteEventArgs e)
+        {
+            // The captures table lists each capture; its triggers are edited in TriggerCaptureForm.
+            foreach (DataGridViewColumn column in CapturesGridView.Columns)
+                if (column.Name != ConfigBinding.capCfg_name && column.Name != ConfigBinding.capCfg_enable && column.Name != ConfigBinding.capCfg_push)
+                    MakeColumnInvisible(column);
+            CapturesGridView.Columns[ConfigBinding.capCfg_name].AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
         }
 
         private void CapturesGridView_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
