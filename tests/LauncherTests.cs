@@ -127,10 +127,17 @@ namespace Tests
                 launcher.Click("connectLocalButton_Click");
 
                 var browser = Browser.Loaded(log);
+                var bridge = launcher.Get<System.Threading.Thread>("oThread");
+                log = Browser.Start();
+                launcher.Click("connectLocalButton_Click");
+                var again = Browser.Loaded(log);
                 launcher.Call("Terminate");
 
                 Assert.StartsWith("OPEN http://127.0.0.1:8080/index.html\n<html>", browser);
                 Assert.Contains("Serial 1234", browser);
+                // The running bridge is used again.
+                Assert.Contains("Serial 1234", again);
+                Assert.Same(bridge, launcher.Get<System.Threading.Thread>("oThread"));
             }
         }
 

@@ -395,7 +395,7 @@ namespace DorvoVan
         {
             // A bridge that is already running is reused, so a different port chosen in the list
             // takes effect only after the thread stops.
-            if (oThread != null && oThread.ThreadState == System.Threading.ThreadState.Running)
+            if (oThread != null && oThread.IsAlive)
             {
                 return true;
             }
@@ -506,6 +506,7 @@ namespace DorvoVan
             }
             catch (System.Exception ex)
             {
+                successful = false;
                 // Failures are classified by matching status-code text in the exception message.
                 if (ex.Message.Contains("(405) Method Not Allowed"))
                 {
@@ -528,8 +529,6 @@ namespace DorvoVan
                     successful = false;
                     setProgress(true, "Unknown failure.");
                 }
-
-                successful = false;
             }
 
             if (successful)
@@ -739,7 +738,7 @@ namespace DorvoVan
         static string[] GetUSBCOMDevices()
         {
             List<string> compnames = new List<string>(); ;
-            ManagementObjectSearcher searcher = new ManagementObjectSearcher("SELECT * FROM Win32_PnPEntity");
+            using (ManagementObjectSearcher searcher = new ManagementObjectSearcher("SELECT * FROM Win32_PnPEntity"))
             {
                 foreach (ManagementObject queryObj in searcher.Get())
                 {

@@ -43,9 +43,11 @@ namespace System.Management
     }
 
     /// <summary>Answers "SELECT * FROM Win32_PnPEntity" with one object per serial device.</summary>
-    public class ManagementObjectSearcher
+    public class ManagementObjectSearcher : IDisposable
     {
         public ManagementObjectSearcher(string queryString) { }
+
+        public void Dispose() { }
 
         public IEnumerable<ManagementObject> Get()
         {
