@@ -63,9 +63,14 @@ namespace Tests
             {
                 var comms = new LoggerComs(new TcpPortCommunicationsChannel("127.0.0.1", 8080));
                 comms.EnableAuthentication(StandIn.User, StandIn.Password);
+                var config = standIn.Logger.Config;
+                config.capCfg.cap[0].enable = config.capCfg.cap[1].enable = true;
+                comms.VelnoriaCommands.SetConfiguration(config);
                 var start = new JavaTime(standIn.Logger.Now).DateTime.AddMilliseconds(-1);
-                System.Threading.Thread.Sleep(2500);
+                // Long enough for the relay to switch, which logs a capture for each enabled one.
+                System.Threading.Thread.Sleep(6000);
                 var end = new JavaTime(standIn.Logger.Now).DateTime;
+                Assert.InRange(comms.HistoricQuery.GetHistoricCaptureEvents(start, end).evt.Count, 2, 4);
 
                 var all = comms.HistoricQuery.GetHistoricEbiTrackAnalogueEvents(start, end, 2);
                 var first = new AnalogueEventsPresenter(all);

@@ -172,6 +172,13 @@ namespace LoggerStandIn
                     if ((n = _stream.Read(body, read, body.Length - read)) == 0)
                         return false;
 
+                if (Streamer != null)
+                {
+                    // Any request ends the stream: the terminating chunk goes first, then the reply.
+                    Streamer.Stop();
+                    Streamer = null;
+                    WriteChunk(new byte[0]);
+                }
                 var parts = requestLine.Split(' ');
                 headers.TryGetValue("Authorization", out var authorization);
                 if (!_server.Authorised(authorization, Usb))
@@ -196,13 +203,6 @@ namespace LoggerStandIn
 
             private bool ServeEnvelope(RDEnv request)
             {
-                if (Streamer != null)
-                {
-                    // Any request ends the stream: the terminating chunk goes first, then the reply.
-                    Streamer.Stop();
-                    Streamer = null;
-                    WriteChunk(new byte[0]);
-                }
                 if (request.rpc == RDEnv.RDRPC.STARTSTREAM)
                 {
                     var header = Encoding.ASCII.GetBytes("HTTP/1.1 200 OK\r\nContent-Type: application/x-protobuf\r\nTransfer-Encoding: chunked\r\n\r\n");

@@ -88,7 +88,8 @@ namespace DorbeVan.FirmwareUpdate
             var end = BitConverter.ToUInt32(FirmwareImage, p + 20);
             var length = BitConverter.ToUInt32(FirmwareImage, p + 24);
 
-            if (end - start != length)
+            // A length beyond the image cannot be hashed, so such an image is invalid too.
+            if (end - start != length || length > FirmwareImage.Length)
                 return false;
 
 			var crcValue = BitConverter.ToUInt32(FirmwareImage, p + 36);

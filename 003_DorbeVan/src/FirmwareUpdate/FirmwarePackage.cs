@@ -32,22 +32,29 @@ namespace DorbeVan.FirmwareUpdate
             //Extract master slave data from file
 
             var zipFile = new ZipFile(new java.io.File(filename));
-            // Master and slave are read outside any try block, so an exception while reading them
-            // propagates out of the constructor.
-            Master = new FirmwareImageInfo(GetByteArrayFromZippedFile(zipFile, _masterFileName));
-            Slave = new FirmwareImageInfo(GetByteArrayFromZippedFile(zipFile, _slaveFileName));
             try
             {
-                // The web image is optional. Any exception from reading or parsing it leaves WWW
-                // null instead of failing the package.
-                WWW = new FirmwareImageInfo(GetByteArrayFromZippedFile(zipFile, _WWWFileName));
+                // Master and slave are read outside the inner try block, so an exception while
+                // reading them propagates out of the constructor.
+                Master = new FirmwareImageInfo(GetByteArrayFromZippedFile(zipFile, _masterFileName));
+                Slave = new FirmwareImageInfo(GetByteArrayFromZippedFile(zipFile, _slaveFileName));
+                try
+                {
+                    // The web image is optional. Any exception from reading or parsing it leaves WWW
+                    // null instead of failing the package.
+                    WWW = new FirmwareImageInfo(GetByteArrayFromZippedFile(zipFile, _WWWFileName));
+                }
+                catch
+                {
+                    WWW = null;
+                }
             }
-            catch
+            finally
             {
-                WWW = null;
+                // Releases the zip file handle, and the entry streams with it, once all entries
+                // have been read into memory or reading has failed.
+                zipFile.close();
             }
-            // Releases the zip file handle once all entries have been read into memory.
-            zipFile.close();
         }
 
         /// <summary>

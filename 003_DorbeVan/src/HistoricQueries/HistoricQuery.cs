@@ -65,22 +65,22 @@ namespace DorbeVan.HistoricQueries
     //*** Historic Capture Query ***
     public RDCapEvts GetHistoricCaptureEvents(DateTime start, DateTime end, bool? WantData = false)
     {
-        return GetHistoricEvents<RDCapEvts>(start, end, CapturesQuery, RDEnv.RDRPC.SENDCAPS, null, WantData);
+        return GetHistoricEvents<RDCapEvts>(start, end, CapturesQuery, RDEnv.RDRPC.SENDCAPS, null, !WantData);
     }
 
     public RDCapEvts GetHistoricCaptureEvents(ulong start, DateTime end, bool? WantData = false)
     {
-        return GetHistoricEvents<RDCapEvts>(start, end, CapturesQuery, RDEnv.RDRPC.SENDCAPS, null, WantData);
+        return GetHistoricEvents<RDCapEvts>(start, end, CapturesQuery, RDEnv.RDRPC.SENDCAPS, null, !WantData);
     }
 
     public RDCapEvts GetHistoricCaptureEvents(DateTime start, ulong end, bool? WantData = false)
     {
-        return GetHistoricEvents<RDCapEvts>(start, end, CapturesQuery, RDEnv.RDRPC.SENDCAPS, null, WantData);
+        return GetHistoricEvents<RDCapEvts>(start, end, CapturesQuery, RDEnv.RDRPC.SENDCAPS, null, !WantData);
     }
 
     public RDCapEvts GetHistoricCaptureEvents(ulong start, ulong end, bool? WantData = false)
     {
-        return GetHistoricEvents<RDCapEvts>(start, end, CapturesQuery, RDEnv.RDRPC.SENDCAPS, null, WantData);
+        return GetHistoricEvents<RDCapEvts>(start, end, CapturesQuery, RDEnv.RDRPC.SENDCAPS, null, !WantData);
     }
 
     //*** Single Capture Query ***
@@ -338,8 +338,8 @@ namespace DorbeVan.HistoricQueries
             results.chNo = (uint)channel;
 
             // Only an explicit false lowers the cap to 1. Null or true keep 50. The capture
-            // overloads default their flag to false, so they get 1 record unless given true or
-            // null.
+            // overloads pass the opposite of their WantData flag, so a list (the default) keeps
+            // 50 and asking for the data gives 1 record.
             results.limit = ((CapturesListWanted != null) && !((bool)CapturesListWanted)) ? 1 : limit;
 
             return results;

@@ -170,7 +170,7 @@ namespace DorbeVan.RpcMessaging
                 SendRpcRequest(envelopeToSend);
                 var response = ReceiveRpcResponse();
                 if (response != null && response.rpc == RDEnv.RDRPC.NAK)
-                    Console.WriteLine("{0}: {1}", envelopeToSend.rpc, Encoding.ASCII.GetString(response.payload));
+                    Console.WriteLine("{0}: {1}", envelopeToSend.rpc, Encoding.ASCII.GetString(response.payload ?? new byte[0]));
                 return response;
             }
             catch (Exception e)
@@ -295,6 +295,12 @@ namespace DorbeVan.RpcMessaging
                     writer.WriteLine("Authorization: Basic " + Base64Encode(_username, _password));
                 writer.WriteLine();
 
+                // As in ReceiveRpcResponse, chunks still pending from streaming are drained first.
+                if (IsStreaming)
+                {
+                    while (ReceiveRealTimeEnvelope() != null) {}
+                    IsStreaming = false;
+                }
                 var httpResponse = new HttpResponse(_stream);
                 if (httpResponse.StatusCode == 200)
                 {

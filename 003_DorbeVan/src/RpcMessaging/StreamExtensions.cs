@@ -12,10 +12,15 @@ namespace DorbeVan.RpcMessaging {
     /// <param name="stream">Target stream</param>
     /// <param name="numberOfBytes">Number of bytes to retrieve</param>
     /// <returns>Read bytes</returns>
+    /// <exception cref="EndOfStreamException">The stream ends before that many bytes.</exception>
     public static byte[] ReadAllBytes(this Stream stream, int numberOfBytes) {
       var buffer = new byte[numberOfBytes];
-      for (int index = 0; index < numberOfBytes; index++)
-        buffer[index] = (byte)stream.ReadByte();
+      for (int index = 0; index < numberOfBytes; index++) {
+        int c = stream.ReadByte();
+        if (c == -1)
+          throw new EndOfStreamException();
+        buffer[index] = (byte)c;
+      }
       return buffer;
     }
 
