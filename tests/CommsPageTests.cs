@@ -40,7 +40,7 @@ namespace Tests
 
                 standIn.Dispose();
                 window.Click("SetTimeSyncButton_Click");
-                Assert.Equal("NTP Sync Command Failed", window.Messages.Last());
+                Assert.Equal("Could not run command.  Not connected to logger.", window.Messages.Last());
             }
             using (var window = new Window())
             {
@@ -99,6 +99,21 @@ namespace Tests
             }
         }
 
+        [Fact]
+        public void TheYesNoCancelBoxOffersCancel()
+        {
+            var timer = new System.Windows.Forms.Timer { Interval = 200 };
+            timer.Tick += (s, e) =>
+            {
+                timer.Stop();
+                var box = Application.OpenForms.OfType<dPanel.UI.YesNoCancelMessageBox>().Single();
+                var cancel = ((Panel)Window.Field(box, "ButtonPanel")).Controls.OfType<Button>().FirstOrDefault(b => b.Text == "Cancel");
+                if (cancel != null) cancel.PerformClick(); else box.DialogResult = DialogResult.Abort;
+            };
+            timer.Start();
+            Assert.Equal(DialogResult.Cancel, dPanel.UI.YesNoCancelMessageBox.Show("Send the edited config first?"));
+        }
+
         private static string OpenInBrowser(Window window)
         {
             var log = Browser.Start();
@@ -110,12 +125,14 @@ namespace Tests
         [Fact]
         public void OpensTheWebConfigToolOverTcp()
         {
-            using (new StandIn())
-            using (var window = Window.Connected())
+            using (new StandIn(password: "se@cret/1:2"))
+            using (var window = new Window { Password = "se@cret/1:2" })
             {
+                window.Get<ToolStripTextBox>("IpAddressTextBox").Text = "127.0.0.1";
+                window.Click("ConnectButton_Click");
                 var browser = OpenInBrowser(window);
 
-                Assert.StartsWith("OPEN http://user:secret@127.0.0.1:8080/\n<html>", browser);
+                Assert.StartsWith("OPEN http://user:se%40cret%2F1%3A2@127.0.0.1:8080/\n<html>", browser);
                 Assert.Contains("Serial 1234, firmware 612-605-101", browser);
             }
         }

@@ -133,6 +133,27 @@ namespace Tests
         }
 
         [Fact]
+        public void AnUpgradeCancelledBeforeItsSeparateConfigToolPassIsNoSuccess()
+        {
+            using (var standIn = new StandIn())
+            {
+                var comms = new LoggerComs(new TcpPortCommunicationsChannel("127.0.0.1", 8080));
+                comms.EnableAuthentication(StandIn.User, StandIn.Password);
+                var worker = new BackgroundWorker { WorkerReportsProgress = true, WorkerSupportsCancellation = true };
+                // A master below 600 takes the web pages in a pass of their own once it has restarted.
+                var task = new LoggerUpgradeTask(comms, new FirmwarePackage(Package("new.zip", 620, 615, 105)), 590) { BackgroundWorker = worker };
+
+                var run = System.Threading.Tasks.Task.Run(() => task.RunUpgrade());
+                while (standIn.Logger.Status.fwVerMaster != 620 && !run.IsCompleted)
+                    System.Threading.Thread.Sleep(100);
+                worker.CancelAsync();
+
+                Assert.True(run.Wait(10000));
+                Assert.Equal(QueryResult.Cancelled, task.Result);
+            }
+        }
+
+        [Fact]
         public void CancelStopsAnUpgradeThatTheLoggerNoLongerAnswers()
         {
             var comms = new LoggerComs(new TcpPortCommunicationsChannel("127.0.0.1", 8099));

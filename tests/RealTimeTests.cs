@@ -36,7 +36,10 @@ namespace Tests
                 var time = ((ulong[])Window.Field(graph, "Times"))[last];
                 Assert.InRange(time, standIn.Logger.Now - 1000, standIn.Logger.Now);
                 Assert.Equal(LoggerStandIn.Logger.AnalogueValue(channel, time), graph.Values[last], 3);
-                Assert.InRange((float)Window.Field(window.Get<RealTimeEbiTrackControl>("RealTimeEbiTrack"), "_vpsu"), 23.7f, 24.3f);
+                var ebiTrack = window.Get<RealTimeEbiTrackControl>("RealTimeEbiTrack");
+                Assert.InRange((float)Window.Field(ebiTrack, "_vpsu"), 23.7f, 24.3f);
+                // The receiver status comes before the readings, which keep it connected.
+                Assert.Equal(3u, (uint?)Window.Field(ebiTrack, "_conn"));
             }
         }
 
@@ -71,6 +74,22 @@ namespace Tests
                 Assert.Equal("Streaming - Connection lost!", window.Messages.Single());
                 Assert.Equal("Disconnected", window.Text("ConnectionLabel"));
                 Assert.False(window.Get<LoggerComs>("_connection").IsStreaming);
+            }
+        }
+
+        [Fact]
+        public void TheGraphFollowsItsFirstSamplesAndItsSize()
+        {
+            using (var graph = new ScrollingGraph())
+            {
+                graph.SetName(0, "Flow");
+                graph.SetValue(0, new JavaTime(100), 5);
+                Assert.InRange((ulong)Window.Field(graph, "DrawTime"), 0ul, 100ul);
+
+                bool resized = false;
+                graph.Resize += (s, e) => resized = true;
+                graph.Size = new System.Drawing.Size(300, 200);
+                Assert.True(resized);
             }
         }
 

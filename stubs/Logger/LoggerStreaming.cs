@@ -96,7 +96,7 @@ namespace LoggerStandIn
             return (float)(channel.anaScale.ma4 + (channel.anaScale.ma20 - channel.anaScale.ma4) * (0.5 + 0.4 * Math.Sin(phase)));
         }
 
-        /// <summary>EbiTrack unit 0's values by database id: temperature, PSU volts, relay and side-band readings, then the receiver status.</summary>
+        /// <summary>EbiTrack unit 0's values by database id: temperature, PSU volts, receiver status, relay and side-band readings.</summary>
         private static Dictionary<uint, byte[]> EbiTrackValues(ulong time)
         {
             float wave = (float)Math.Sin(2 * Math.PI * (time % 20000) / 20000.0);
@@ -105,12 +105,12 @@ namespace LoggerStandIn
             {
                 { 1, BitConverter.GetBytes(21.5f + wave) },
                 { 2, BitConverter.GetBytes(24.0f + 0.2f * wave) },
+                { 21, BitConverter.GetBytes(3u) },
                 { 27, BitConverter.GetBytes(40 + 10 * wave) },
                 { 28, BitConverter.GetBytes(20 + 5 * wave) },
                 { 29, BitConverter.GetBytes(upper) },
                 { 30, BitConverter.GetBytes(lower) },
                 { 31, BitConverter.GetBytes((upper + lower) / 2) },
-                { 21, BitConverter.GetBytes(3u) },
             };
         }
 

@@ -97,7 +97,8 @@ namespace Tests
             try { dialogs = Application.OpenForms.Cast<Form>().Where(f => f != Form && f.Modal && f.Visible).ToArray(); }
             catch (InvalidOperationException) { return; }
             foreach (var dialog in dialogs)
-                dialog.BeginInvoke(new Action(() => Close(dialog)));
+                try { dialog.BeginInvoke(new Action(() => Close(dialog))); }
+                catch (InvalidOperationException) { } // closed and disposed meanwhile
         }
 
         private void Close(Form dialog)

@@ -78,6 +78,8 @@ namespace dPanel.ProtoRPC
 			else
 			{
 				ReportStatus("Firmware package is incomplete.");
+				Result = QueryResult.Failed;
+				return;
 			}
 			Result = QueryResult.Success;
 		}
@@ -124,8 +126,8 @@ namespace dPanel.ProtoRPC
 
 			ReportStatus("Firmware OK.  Programming slave.");
 
-			//Programming WWW
-			if (_firmwarePackage.WWW != null)
+			//Programming WWW, when its pages went up with the other images
+			if (_firmwarePackage.WWW != null && !requiresSeperateWWWUpgrade)
 			{
 				ReportStatus("Firmware OK.  Programming WWW.");
 				if (CheckAndReportCancellation() || !SendProgramRequest(() => _loggerComs.FirmwareUpdater.SendProgramWWWRequest()))
@@ -144,7 +146,7 @@ namespace dPanel.ProtoRPC
 				return;
 
 			// The reconnect after the restart is not checked; RunUpgradeWWW sets its own Result
-			// and progress total.
+			// and progress total, and that Result stands.
 			if (requiresSeperateWWWUpgrade)
 			{
 				_loggerComs.CommsChannel.Close();
@@ -155,6 +157,7 @@ namespace dPanel.ProtoRPC
 				_loggerComs.CommsChannel.Open();
 				ReportStatus("Running config tool upload");
 				RunUpgradeWWW();
+				return;
 			}
 			else
 			{
@@ -180,8 +183,8 @@ namespace dPanel.ProtoRPC
 			var wwwImageStatus = string.Empty;
 
 			wwwImageStatus = CheckFirmwareStatus(() => _loggerComs.FirmwareUpdater.CheckWWWFirmwareStatus());
-			// A null status means the checks were cancelled or gave no answer; this returns "no
-			// problem", and callers rely on the cancellation check that follows.
+			// A null status means the checks were cancelled; this returns "no problem", and callers
+			// rely on the cancellation check that follows. A status that never came is a problem.
 			if(wwwImageStatus == null)
 				return false;
 
@@ -224,9 +227,10 @@ namespace dPanel.ProtoRPC
 			{
 				errorMessage = checkFirmwareStatus();
 				// "Database returned an error" and null are treated as transient and retried; any
-				// other text, including empty, ends the loop.
+				// other text, including empty, ends the loop. No answer after the last attempt is
+				// reported as an error text.
 				if ((errorMessage != null && errorMessage != "Database returned an error") || attempts >= MaximumRPCAttempts)
-					break;
+					return errorMessage ?? "No answer from logger";
 
 				attempts++;
 				var retryDelay = CalculateRetryDelay(attempts);

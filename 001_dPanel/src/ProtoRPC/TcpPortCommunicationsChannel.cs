@@ -25,6 +25,8 @@ namespace dPanel.ProtoRPC
 
 		public bool Open(int timeout = 20000)
 		{
+			// Any client still held is closed first, so its socket is released.
+			Close();
 			ErrorReason = "";
 			try
 			{
@@ -45,9 +47,9 @@ namespace dPanel.ProtoRPC
 		{
 			try
 			{
-				// Connected reflects the last I/O, so a dropped link may read as closed and leave
-				// the client in place.
-				if(!IsOpen || _tcpClient == null)
+				// Connected reflects the last I/O, so a dropped link may read as closed; its client is
+				// closed all the same.
+				if(_tcpClient == null)
 					return;
 
 				_tcpClient.Close();

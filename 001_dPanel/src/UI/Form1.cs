@@ -392,19 +392,21 @@ namespace dPanel.UI
 
         private bool HasAuthenticationEntered()
         {
-            var authenticationForm = new AuthenticationDialog
+            // A modal dialog is not disposed when it closes, so the using block disposes it.
+            using (var authenticationForm = new AuthenticationDialog
             {
                 Username = _username,
                 Password = _password,
-            };
+            })
+            {
+                DialogResult result = authenticationForm.ShowDialog();
 
-            DialogResult result = authenticationForm.ShowDialog();
-
-            // A cancelled login dialog aborts the connect and keeps the old credentials.
-            if (result != DialogResult.OK) return false;
-            _username = authenticationForm.Username;
-            _password = authenticationForm.Password;
-            return true;
+                // A cancelled login dialog aborts the connect and keeps the old credentials.
+                if (result != DialogResult.OK) return false;
+                _username = authenticationForm.Username;
+                _password = authenticationForm.Password;
+                return true;
+            }
         }
 
         private bool GetIpAddress()
@@ -769,8 +771,8 @@ namespace dPanel.UI
             else
             {
                 // Over TCP the browser goes straight to the logger on port 8080, with the login
-                // placed in the URL.
-                location = string.Format("http://{0}:{1}@{2}:8080/", _username, _password, _ipAddress);
+                // placed in the URL, escaped so that characters such as '@' or '/' stay in it.
+                location = string.Format("http://{0}:{1}@{2}:8080/", Uri.EscapeDataString(_username), Uri.EscapeDataString(_password), _ipAddress);
                 oktogo = true;
             }
 

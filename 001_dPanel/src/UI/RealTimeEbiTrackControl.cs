@@ -145,13 +145,13 @@ namespace dPanel.UI
         }
 
         /// <summary>
-        /// A reading replaces an unknown connection state, or state 1 or 3, with 0. Any other value
-        /// is kept.
+        /// A reading replaces an unknown connection state, or state 1 or 3, with 3 (Connected). Any
+        /// other value is kept.
         /// </summary>
         private void AssumeConnected()
         {
             if (!_conn.HasValue || _conn.Value == 1 || _conn.Value == 3)
-                SetConn(0);
+                SetConn(3);
         }
 
         private void RealTimeEbiTrackControl_Load(object sender, EventArgs e)
@@ -189,6 +189,8 @@ namespace dPanel.UI
             transform.Translate(scaleX * x, scaleY * y);
             transform.Scale(scaleX, scaleY);
             canvas.Transform = transform;
+            // The setter keeps its own copy, so this one is released.
+            transform.Dispose();
         }
 
         private void RealTimeEbiTrackControl_Paint(object sender, PaintEventArgs e)
@@ -376,20 +378,20 @@ namespace dPanel.UI
 
         private static void DrawVerticallyCentredText(Graphics canvas, string text, float x, float y)
         {
-            StringFormat format = new StringFormat { LineAlignment = StringAlignment.Center };
-            DrawText(canvas, text, x, y, format);
+            using (StringFormat format = new StringFormat { LineAlignment = StringAlignment.Center })
+                DrawText(canvas, text, x, y, format);
         }
 
         private static void DrawHorizontallyCenteredText(Graphics canvas, string text, float x, float y)
         {
-            StringFormat format = new StringFormat { Alignment = StringAlignment.Center };
-            DrawText(canvas, text, x, y, format);
+            using (StringFormat format = new StringFormat { Alignment = StringAlignment.Center })
+                DrawText(canvas, text, x, y, format);
         }
 
         private static void DrawCentredText(Graphics canvas, string text, float x, float y)
         {
-            StringFormat format = new StringFormat { Alignment = StringAlignment.Center, LineAlignment = StringAlignment.Center };
-            DrawText(canvas, text, x, y, format);
+            using (StringFormat format = new StringFormat { Alignment = StringAlignment.Center, LineAlignment = StringAlignment.Center })
+                DrawText(canvas, text, x, y, format);
         }
 
         private static void DrawText(Graphics canvas, string text, float x, float y, StringFormat alignment)

@@ -26,9 +26,8 @@ namespace dPanel.UI
         private const int WM_NCPAINT    = 0x85;
 
 
-        public ScrollingGraph()
+        public ScrollingGraph() : this(new Container())
         {
-            InitializeComponent();
         }
 
         public ScrollingGraph(IContainer container)
@@ -40,7 +39,7 @@ namespace dPanel.UI
 
             InitializeComponent();
 
-            // Only this constructor fills the channel slots. Draw skips any slot left null.
+            // Both constructors fill the channel slots here. Draw skips any slot left null.
             for (int i = 0; i < ChannelCount; i++)
             {
                 Graphs[i] = new SingleScrollingGraph();
@@ -98,7 +97,7 @@ namespace dPanel.UI
             Graphs[channel].SetValue(Offset, Value);
             // DrawTime trails the newest sample by TimeLag ms and is never moved backwards here.
             // For example, a sample at 10,000 ms raises DrawTime to at least 9,750.
-            if (DrawTime < Offset.MilliSecondsSinceBaseDate - TimeLag)
+            if (DrawTime + TimeLag < Offset.MilliSecondsSinceBaseDate)
                 DrawTime = Offset.MilliSecondsSinceBaseDate - TimeLag;
             NewestData = Offset.MilliSecondsSinceBaseDate;
 
@@ -120,6 +119,7 @@ namespace dPanel.UI
         public double TimeMoved(double timeGap)
         {
             DrawTime += (ulong)timeGap;
+            buffer?.Dispose();
             buffer = null;
             return DrawTime;
         }
@@ -146,9 +146,12 @@ namespace dPanel.UI
 
                 SolidBrush white = new SolidBrush(Color.White);
                 Rectangle rect = new Rectangle(x, y, dx, dy);
-                // The clip keeps each graph from spilling into its neighbours.
-                g.Clip = new Region(rect);
+                // The clip keeps each graph from spilling into its neighbours. The Graphics keeps
+                // its own copy of the region.
+                using (Region clip = new Region(rect))
+                    g.Clip = clip;
                 g.FillRectangle(white, rect);
+                white.Dispose();
 
                 if (graph != null)
                 {
@@ -165,6 +168,8 @@ namespace dPanel.UI
                     level += graph_dimensions_y;
                 }
             }
+            brush.Dispose();
+            g.Dispose();
         }
 
         protected override void OnPaint(PaintEventArgs e)
@@ -181,7 +186,9 @@ namespace dPanel.UI
         protected override void OnResize(EventArgs e)
         {
             // The cached bitmap has the old size, so it must be rebuilt on the next paint.
+            buffer?.Dispose();
             buffer = null;
+            base.OnResize(e);
         }
 
         protected override void Dispose(bool disposing)
@@ -190,6 +197,8 @@ namespace dPanel.UI
             {
                 components.Dispose();
             }
+            if (disposing)
+                buffer?.Dispose();
             base.Dispose(disposing);
         }
 

@@ -29,6 +29,8 @@ namespace dPanel.UI
             theBox.Text = title ?? String.Empty;
             theBox.StartPosition = FormStartPosition.CenterParent;
             theBox.ShowDialog();
+            // A modal form is not disposed when it closes, so it is disposed here.
+            theBox.Dispose();
         }
 
         protected override void Dispose(bool disposing)

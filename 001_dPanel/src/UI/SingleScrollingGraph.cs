@@ -220,13 +220,13 @@ namespace dPanel.UI
             BaseY = _BaseY;
 
             TimeEnd = DrawTime;
-            // When DrawTime is below TimeWindow this subtraction wraps around ulong. A DrawTime
+            // When DrawTime is below TimeWindow this subtraction wraps around ulong. A TimeStart
             // within 0x10000 of ulong's maximum is taken as a wrapped value, and the window is
             // pinned to 0..TimeWindow.
             TimeStart = TimeEnd - TimeWindow;
 
             // do we need to adjust the start and end times, ie looks like time went negative
-            if (TimeEnd > 0xFFFFFFFFFFFF0000)
+            if (TimeStart > 0xFFFFFFFFFFFF0000)
             {
                 TimeStart = 0;
                 TimeEnd = TimeWindow;
@@ -323,6 +323,7 @@ namespace dPanel.UI
                 r = new Rectangle(BaseX, BaseY, this.Width, this.Height);
                 g.DrawString(s, HeaderFont, this.TitleBrush, r, format);
             }
+            format.Dispose();
         }
 
 

@@ -607,7 +607,7 @@ namespace dPanel.UI
 
             if (selectedCapture.name.Contains(" {unused}"))
             {
-                s = selectedCapture.name.Substring(0, selectedCapture.name.Length - 6);
+                s = selectedCapture.name.Substring(0, selectedCapture.name.Length - " {unused}".Length);
                 myName = s;
             }
             else
@@ -663,7 +663,7 @@ namespace dPanel.UI
 
 
         /// <summary>
-        /// Turning pairing off keeps the partner's data, but renames it with " {off}" and disables
+        /// Turning pairing off keeps the partner's data, but renames it with " {unused}" and disables
         /// it so it is free for reuse. Turning it on creates or reuses a partner.
         /// </summary>
         private void PairedCaptureBox_CheckedChanged(object sender, EventArgs e)
@@ -681,7 +681,7 @@ namespace dPanel.UI
                 selectedCapture.pair = 127u;
                 if( pairCapture != null)
                 {
-                    pairCapture.name = pairCapture.name + " {off}";
+                    pairCapture.name = pairCapture.name + " {unused}";
                     pairCapture.pair = 127u;
                     pairCapture.enable = false;
                     pairCapture = null;
@@ -864,7 +864,7 @@ namespace dPanel.UI
             selectedCapture.enable = false;
             myValidate();
             // These values come from the last refresh, which ran before the delete.
-            selectedCaptureIndex = (NextTrigger >= 0 ? NextTrigger : PreviousTrigger); // jump to a new capture, forward is better than back!
+            selectedCaptureIndex = (NextTrigger < cfg.capCfg.cap.Count ? NextTrigger : PreviousTrigger); // jump to a new capture, forward is better than back!
             if (selectedCaptureIndex < 0 || selectedCaptureIndex >= cfg.capCfg.cap.Count)
                 selectedCaptureIndex = 0;
             NavigateTrigger();

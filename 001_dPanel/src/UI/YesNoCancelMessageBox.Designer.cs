@@ -80,12 +80,24 @@ namespace dPanel.UI
             this.NoButton.UseVisualStyleBackColor = true;
             this.NoButton.Click += new System.EventHandler(this.NoButton_Click);
             // 
+            // CancelButton
+            // 
+            this.CancelButton.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
+            this.CancelButton.Location = new System.Drawing.Point(188, 10);
+            this.CancelButton.Name = "CancelButton";
+            this.CancelButton.Size = new System.Drawing.Size(75, 23);
+            this.CancelButton.TabIndex = 0;
+            this.CancelButton.Text = "Cancel";
+            this.CancelButton.UseVisualStyleBackColor = true;
+            this.CancelButton.Click += new System.EventHandler(this.CancelButton_Click);
+            // 
             // ButtonPanel
             // 
             this.ButtonPanel.Anchor = System.Windows.Forms.AnchorStyles.None;
             this.ButtonPanel.AutoSize = true;
             this.ButtonPanel.Controls.Add(this.YesButton);
             this.ButtonPanel.Controls.Add(this.NoButton);
+            this.ButtonPanel.Controls.Add(this.CancelButton);
             this.ButtonPanel.Location = new System.Drawing.Point(4, 7);
             this.ButtonPanel.Name = "ButtonPanel";
             this.ButtonPanel.Size = new System.Drawing.Size(267, 36);
@@ -128,6 +140,7 @@ namespace dPanel.UI
         private System.Windows.Forms.Panel panel1;
         private System.Windows.Forms.Button YesButton;
         private System.Windows.Forms.Button NoButton;
+        private new System.Windows.Forms.Button CancelButton;
         private System.Windows.Forms.Panel ButtonPanel;
         private System.Windows.Forms.Panel panel2;
     }

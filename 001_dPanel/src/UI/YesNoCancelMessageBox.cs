@@ -37,9 +37,11 @@ namespace dPanel.UI
         {
             // A null title gives an empty caption.
             YesNoCancelMessageBox messageBox = new YesNoCancelMessageBox { TextLabel = { Text = text }, Text = title ?? String.Empty, StartPosition = FormStartPosition.CenterParent };
-            // Closing with the window's close box leaves DialogResult as Cancel.
-            messageBox.ShowDialog();
-            return messageBox.DialogResult;
+            // Closing with the window's close box leaves DialogResult as Cancel. A modal form is
+            // not disposed when it closes, so it is disposed here.
+            DialogResult result = messageBox.ShowDialog();
+            messageBox.Dispose();
+            return result;
         }
     }
 }

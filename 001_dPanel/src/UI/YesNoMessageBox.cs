@@ -164,10 +164,11 @@ namespace dPanel.UI
             // A null title gives an empty caption instead of the designer text.
             form.Text = title ?? "";
             form.StartPosition = FormStartPosition.CenterParent;
-            form.ShowDialog();
+            DialogResult result = form.ShowDialog();
 
-            // DialogResult stays readable after the form has closed.
-            return form.DialogResult;
+            // A modal form is not disposed when it closes, so it is disposed here.
+            form.Dispose();
+            return result;
         }
     }
 }

@@ -116,6 +116,7 @@ namespace dPanel.Utility
                     // A failure has occurred in the searching process and we can go back round the for..next loop and try again.
                 }
             }
+            MyDevices.Dispose();
             Debug.WriteLine("USB:-GetUSBCOMDevices");
 
             // Sort the COM ports into ascending order and then place them into an array to return them

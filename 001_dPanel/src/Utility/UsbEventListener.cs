@@ -43,10 +43,12 @@ namespace dPanel.Utility
         }
 
         /// <summary>
-        /// Needs a prior Start that succeeded. If Start failed, m_mewWatcher can still be null.
+        /// If Start failed, m_mewWatcher can still be null, and there is nothing to stop.
         /// </summary>
         public void Stop()
         {
+            if (m_mewWatcher == null)
+                return;
             m_mewWatcher.Stop();
             m_mewWatcher.EventArrived -= new EventArrivedEventHandler(m_mewWatcher_EventArrived);
             Debug.WriteLine("UsbEventListener stopped");

@@ -107,8 +107,10 @@ namespace dPanel.ViewModel
             downloadDialog.StopEvent = backgroundWorker.CancelAsync;
 
             // Blocks until the dialog closes, which keeps a second upgrade from starting while one
-            // runs.
+            // runs. The dialog offers OK only once the worker has completed, so both are released.
             downloadDialog.ShowDialog();
+            downloadDialog.Dispose();
+            backgroundWorker.Dispose();
         }
     }
 }

@@ -40,13 +40,14 @@ namespace dPanel.ViewModel.QueryResults
         public LoggerQuery(DateTime startTime, DateTime endTime, Func<DateTime,DateTime,EventsPresenter<T>> getEventsByTime, Func<ulong,DateTime,EventsPresenter<T>> getEventsByTick)
         {
             var window = new TimeSpan(0, 0, 5, 0);//if the requested end time is more than five minutes from now, we shorten the query
-            if (startTime >= endTime) throw new Exception("Start time must be before end time");
             // Compared against UTC now, so the end time is assumed to be UTC.
             var maxTime = DateTime.UtcNow + window;
             if (endTime > maxTime)
             {
                 endTime = maxTime;
             }
+            // Checked after the shortening, which can bring the end before a start in the future.
+            if (startTime >= endTime) throw new Exception("Start time must be before end time");
             _startTime = startTime;
             _endTime = endTime;
             _getEventsByTime = getEventsByTime;
