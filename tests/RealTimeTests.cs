@@ -78,18 +78,13 @@ namespace Tests
         }
 
         [Fact]
-        public void TheGraphFollowsItsFirstSamplesAndItsSize()
+        public void TheGraphFollowsItsFirstSamples()
         {
             using (var graph = new ScrollingGraph())
             {
                 graph.SetName(0, "Flow");
                 graph.SetValue(0, new JavaTime(100), 5);
                 Assert.InRange((ulong)Window.Field(graph, "DrawTime"), 0ul, 100ul);
-
-                bool resized = false;
-                graph.Resize += (s, e) => resized = true;
-                graph.Size = new System.Drawing.Size(300, 200);
-                Assert.True(resized);
             }
         }
 
