@@ -1164,9 +1164,12 @@ namespace dPanel.UI
         private List<T> QueryHistory<T>(DateTime start, DateTime end, Func<HistoricQuery, DateTime, DateTime, EventsPresenter<T>> byTime, Func<HistoricQuery, ulong, DateTime, EventsPresenter<T>> byTick) where T : EventPresenter
         {
             var query = new LoggerQuery<T>(start, end, (s, t) => byTime(_connection.HistoricQuery, s, t), (tick, t) => byTick(_connection.HistoricQuery, tick, t));
-            var dlg = new ModalProgressDialog();
-            dlg.SetTimeRange(start, end);
-            RunBackgroundQuery(dlg, query);
+            // The dialog closes only once the query has completed, and is released then.
+            using (var dlg = new ModalProgressDialog())
+            {
+                dlg.SetTimeRange(start, end);
+                RunBackgroundQuery(dlg, query);
+            }
             return query.EventTable;
         }
 
@@ -1814,9 +1817,11 @@ namespace dPanel.UI
         {
             RDCfg cfg = ConfigFromTables();
             if (cfg == null) return;
-            var form = new TriggerCaptureForm();
-            form.DataSet(cfg, CapturesGridView.CurrentRow != null ? CapturesGridView.CurrentRow.Index : -1, createNewCapture);
-            form.ShowDialog();
+            using (var form = new TriggerCaptureForm())
+            {
+                form.DataSet(cfg, CapturesGridView.CurrentRow != null ? CapturesGridView.CurrentRow.Index : -1, createNewCapture);
+                form.ShowDialog();
+            }
             ShowConfig(cfg);
             ConfigChanged(true);
         }
