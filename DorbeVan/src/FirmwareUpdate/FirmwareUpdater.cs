@@ -37,8 +37,8 @@ namespace DorbeVan.FirmwareUpdate
         {
             var send = CreateImageRecord(imageTypeCode, buffer, blockId, crc);
             // A null reply or any answer other than ACK makes the upload report false.
-            var recieve = _rpcMessenger.SendRpc(RDEnv.RDRPC.IMGUP, send);
-            return (recieve != null && recieve.rpc == RDEnv.RDRPC.ACK);
+            var reply = _rpcMessenger.SendRpc(RDEnv.RDRPC.IMGUP, send);
+            return (reply != null && reply.rpc == RDEnv.RDRPC.ACK);
         }
 
         public string CheckSlaveFirmwareStatus()
@@ -65,13 +65,13 @@ namespace DorbeVan.FirmwareUpdate
             // A one-byte data buffer is sent; no block id or checksum is set for a status query.
             byte[] buffer = new byte[1];
             var send = CreateImageRecord(imageTypeCode, buffer);
-            var recieve = _rpcMessenger.SendRpc(RDEnv.RDRPC.IMGSTAT, send);
+            var reply = _rpcMessenger.SendRpc(RDEnv.RDRPC.IMGSTAT, send);
 
-            if (recieve == null)
+            if (reply == null)
                 return null;
 
-            return recieve.rpc == RDEnv.RDRPC.NAK
-                       ? ASCIIEncoding.ASCII.GetString(recieve.payload)
+            return reply.rpc == RDEnv.RDRPC.NAK
+                       ? ASCIIEncoding.ASCII.GetString(reply.payload)
                        : string.Empty;
         }
 

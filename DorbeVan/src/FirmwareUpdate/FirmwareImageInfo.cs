@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using System.Runtime.CompilerServices;
 
 namespace DorbeVan.FirmwareUpdate
 {
@@ -72,29 +71,29 @@ namespace DorbeVan.FirmwareUpdate
             }
         }
 
-        private bool IsImageValid(int p)
+        private bool IsImageValid(int headerOffset)
         {
-            if (p > FirmwareImage.Length - ImageBlockSize)
+            if (headerOffset > FirmwareImage.Length - ImageBlockSize)
                 return false;
 
-            var cookie1 = BitConverter.ToUInt32(FirmwareImage, p + 0);
-            var cookie2 = BitConverter.ToUInt32(FirmwareImage, p + 4);
-            var cookie3 = BitConverter.ToUInt32(FirmwareImage, p + 8);
-            var cookie4 = BitConverter.ToUInt32(FirmwareImage, p + 12);
+            var cookie1 = BitConverter.ToUInt32(FirmwareImage, headerOffset + 0);
+            var cookie2 = BitConverter.ToUInt32(FirmwareImage, headerOffset + 4);
+            var cookie3 = BitConverter.ToUInt32(FirmwareImage, headerOffset + 8);
+            var cookie4 = BitConverter.ToUInt32(FirmwareImage, headerOffset + 12);
             if (cookie1 != Cookie1 || cookie2 != Cookie2 || cookie3 != Cookie3 || cookie4 != Cookie4)
                 return false;
 
-            var start = BitConverter.ToUInt32(FirmwareImage, p + 16);
-            var end = BitConverter.ToUInt32(FirmwareImage, p + 20);
-            var length = BitConverter.ToUInt32(FirmwareImage, p + 24);
+            var start = BitConverter.ToUInt32(FirmwareImage, headerOffset + 16);
+            var end = BitConverter.ToUInt32(FirmwareImage, headerOffset + 20);
+            var length = BitConverter.ToUInt32(FirmwareImage, headerOffset + 24);
 
             // A length beyond the image cannot be hashed, so such an image is invalid too.
             if (end - start != length || length > FirmwareImage.Length)
                 return false;
 
-			var crcValue = BitConverter.ToUInt32(FirmwareImage, p + 36);
-            var crcSeed = BitConverter.ToUInt32(FirmwareImage, p + 40);
-            var crcPolynomial = BitConverter.ToUInt32(FirmwareImage, p + 44);
+			var crcValue = BitConverter.ToUInt32(FirmwareImage, headerOffset + 36);
+            var crcSeed = BitConverter.ToUInt32(FirmwareImage, headerOffset + 40);
+            var crcPolynomial = BitConverter.ToUInt32(FirmwareImage, headerOffset + 44);
 
             var computedCrcValue = BootCrc32.ComputeCrc(FirmwareImage, (int)length, crcPolynomial, crcSeed);
             return computedCrcValue == crcValue;

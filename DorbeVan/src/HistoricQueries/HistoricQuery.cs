@@ -33,7 +33,7 @@ namespace DorbeVan.HistoricQueries
         //Time to seq.
         private const uint TimeToSequenceNumberQuery = 2;
         //Seq to seq.
-        private const uint SequencenumberToSequenceNumberQuery = 3;
+        private const uint SequenceNumberToSequenceNumberQuery = 3;
 
     public HistoricQuery(RpcMessenger rpcMessenger)
     {
@@ -279,29 +279,25 @@ namespace DorbeVan.HistoricQueries
     {
       // A DateTime bound is converted with JavaTime.JavaTimeFrom, while a ulong bound is sent
       // unchanged as a sequence number. The overload chosen sets the range type to match.
-      ulong start1 = JavaTime.JavaTimeFrom(start);
-      ulong end1 = JavaTime.JavaTimeFrom(end);
-      return GetHistoricEvents<T>(start1, end1, TimeToTimeQuery, queryType, expectedRpcResponse, channel, CapturesListOnlyNoData);
+      return GetHistoricEvents<T>(JavaTime.JavaTimeFrom(start), JavaTime.JavaTimeFrom(end), TimeToTimeQuery, queryType, expectedRpcResponse, channel, CapturesListOnlyNoData);
     }
 
     private T GetHistoricEvents<T>(ulong start, DateTime end, uint queryType, RDEnv.RDRPC expectedRpcResponse, uint? channel = null, bool? CapturesListOnlyNoData = null)
     {
-      ulong end1 = JavaTime.JavaTimeFrom(end);
-      return GetHistoricEvents<T>(start, end1, SequenceNumberToTimeQuery, queryType, expectedRpcResponse, channel, CapturesListOnlyNoData);
+      return GetHistoricEvents<T>(start, JavaTime.JavaTimeFrom(end), SequenceNumberToTimeQuery, queryType, expectedRpcResponse, channel, CapturesListOnlyNoData);
     }
 
     private T GetHistoricEvents<T>(DateTime start, ulong end, uint queryType, RDEnv.RDRPC expectedRpcResponse, uint? channel = null, bool? CapturesListOnlyNoData = null)
     {
-      ulong start1 = JavaTime.JavaTimeFrom(start);
-      return GetHistoricEvents<T>(start1, end, TimeToSequenceNumberQuery, queryType, expectedRpcResponse, channel, CapturesListOnlyNoData);
+      return GetHistoricEvents<T>(JavaTime.JavaTimeFrom(start), end, TimeToSequenceNumberQuery, queryType, expectedRpcResponse, channel, CapturesListOnlyNoData);
     }
 
     private T GetHistoricEvents<T>(ulong start, ulong end, uint queryType, RDEnv.RDRPC expectedRpcResponse, uint? channel = null, bool? CapturesListOnlyNoData = null)
     {
-      return GetHistoricEvents<T>(start, end, SequencenumberToSequenceNumberQuery, queryType, expectedRpcResponse, channel, CapturesListOnlyNoData);
+      return GetHistoricEvents<T>(start, end, SequenceNumberToSequenceNumberQuery, queryType, expectedRpcResponse, channel, CapturesListOnlyNoData);
     }
 
-    private T GetHistoricEvents<T>(ulong start, ulong end, uint rangeType, uint queryType, RDEnv.RDRPC expectedRpcReponse, uint? channel = null, bool? CapturesListOnlyNoData = null)
+    private T GetHistoricEvents<T>(ulong start, ulong end, uint rangeType, uint queryType, RDEnv.RDRPC expectedRpcResponse, uint? channel = null, bool? CapturesListOnlyNoData = null)
     {
             // Requests always go out as GETHIST. The kind of data comes only from dType, sType and
             // the bounds inside the query.
@@ -310,7 +306,7 @@ namespace DorbeVan.HistoricQueries
             RDEnv response = _rpcMessenger.SendRpc(RDEnv.RDRPC.GETHIST, query);
             // A missing reply or a reply with a different RPC than expected is not decoded. The
             // caller gets default(T), null for message classes, and must check for it.
-            if (response != null && response.rpc == expectedRpcReponse)
+            if (response != null && response.rpc == expectedRpcResponse)
             {
                 return RpcMessenger.DecodeEnvelopePayload<T>(response.payload);
       }
@@ -325,7 +321,7 @@ namespace DorbeVan.HistoricQueries
       // Default cap on the number of records per request. This method never pages, so a wider
       // range needs further calls with moved bounds.
       const uint limit = 50;
-      RDQuery results = new RDQuery
+      RDQuery query = new RDQuery
       {
         dType = queryType,
         sType = rangeType,
@@ -335,14 +331,14 @@ namespace DorbeVan.HistoricQueries
       };
       // With no channel given, chNo is left unset on the query.
       if (channel != null)
-            results.chNo = (uint)channel;
+            query.chNo = (uint)channel;
 
             // Only an explicit false lowers the cap to 1. Null or true keep 50. The capture
             // overloads pass the opposite of their WantData flag, so a list (the default) keeps
             // 50 and asking for the data gives 1 record.
-            results.limit = ((CapturesListWanted != null) && !((bool)CapturesListWanted)) ? 1 : limit;
+            query.limit = ((CapturesListWanted != null) && !((bool)CapturesListWanted)) ? 1 : limit;
 
-            return results;
+            return query;
     }
   }
 }

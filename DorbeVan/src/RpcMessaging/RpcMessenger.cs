@@ -111,7 +111,7 @@ namespace DorbeVan.RpcMessaging
                 var messageBytes = _stream.ReadAllBytes(StreamingContentLength);
                 // Consumes the CRLF after the chunk data, so the next read starts on the next size
                 // line.
-                var empty = _stream.ReadLine(); // Empty line on the end
+                _stream.ReadLine(); // Empty line on the end
                 return StreamingContentLength > 0
                            ? Serializer.Deserialize<RDEnv>(new MemoryStream(messageBytes))
                            : null;
@@ -221,8 +221,7 @@ namespace DorbeVan.RpcMessaging
 		{
 			var serializedEnvelope = new MemoryStream();
             Serializer.Serialize(serializedEnvelope, envelope);		
-			var serializedRequestLength = serializedEnvelope.ToArray().Length;
-			return serializedRequestLength;
+			return serializedEnvelope.ToArray().Length;
 		}
 		
 		/// <summary>
@@ -305,8 +304,7 @@ namespace DorbeVan.RpcMessaging
                 if (httpResponse.StatusCode == 200)
                 {
                     var bytes = _stream.ReadAllBytes(httpResponse.ContentLength);
-                    var text = UTF8Encoding.UTF8.GetString(bytes);
-                    return text;
+                    return Encoding.UTF8.GetString(bytes);
                 }
                 else if (httpResponse.StatusCode == 404)
                 {
