@@ -127,7 +127,7 @@ namespace Tests
                 launcher.Click("connectLocalButton_Click");
 
                 var browser = Browser.Loaded(log);
-                var bridge = launcher.Get<System.Threading.Thread>("oThread");
+                var bridge = launcher.Get<System.Threading.Thread>("bridgeThread");
                 log = Browser.Start();
                 launcher.Click("connectLocalButton_Click");
                 var again = Browser.Loaded(log);
@@ -137,7 +137,7 @@ namespace Tests
                 Assert.Contains("Serial 1234", browser);
                 // The running bridge is used again.
                 Assert.Contains("Serial 1234", again);
-                Assert.Same(bridge, launcher.Get<System.Threading.Thread>("oThread"));
+                Assert.Same(bridge, launcher.Get<System.Threading.Thread>("bridgeThread"));
             }
         }
 

@@ -35,8 +35,6 @@ namespace DorvoVan
 
                 EventQuery.Condition = "TargetInstance ISA 'Win32_USBControllerdevice'";
 
-                ManagementOperationObserver MyObserver = new ManagementOperationObserver();
-
                 ManagementScope Scope = new ManagementScope("root\\CIMV2");
                 
                 Scope.Options.EnablePrivileges = true;

@@ -217,7 +217,7 @@ namespace DorvoVan
         /// Bridges one TCP client at a time to the serial port. Clients queue in pending, and the
         /// first one with readable data becomes active and owns the port.
         /// </summary>
-        private void myThread()
+        private void runSerialBridge()
         {
             TcpListener server;
 
@@ -232,8 +232,7 @@ namespace DorvoVan
             {
                 // some previous dPanel is still running / using the port
                 // Don't create a new server socket, just exit this thread.
-                string s = e.Message;
-                Console.WriteLine(s);
+                Console.WriteLine(e.Message);
                 // Setting Done marks this bridge as finished even though it never started.
                 Done = true;
                 return;
@@ -265,14 +264,13 @@ namespace DorvoVan
                 if (active == -1)
                 {
                     // no current owner, check wish list for someone awake
-                    foreach (TcpClient ll in pending)
+                    foreach (TcpClient candidate in pending)
                     {
-                        TcpClient llclient = ll;
                         // Poll also reports readable when the peer has closed. Such a client
                         // becomes active, reads 0 bytes and is removed.
-                        if (llclient.Client.Poll(0, SelectMode.SelectRead))
+                        if (candidate.Client.Poll(0, SelectMode.SelectRead))
                         {
-                            active = pending.IndexOf(llclient);
+                            active = pending.IndexOf(candidate);
                             Console.WriteLine("excited clienet");
                             break; 
                         }
@@ -354,9 +352,9 @@ namespace DorvoVan
 
             // tidy up before closing
             Console.WriteLine("exiting thread");
-            foreach (TcpClient ll in pending)
+            foreach (TcpClient client in pending)
             {
-                ll.Close();
+                client.Close();
             }
             server.Stop();
         }
@@ -368,11 +366,11 @@ namespace DorvoVan
         /// </summary>
         public void Terminate()
         {
-            if (oThread != null)
+            if (bridgeThread != null)
             {
                 Done = true;
                 Thread.Sleep(100);
-                oThread.Join(100);
+                bridgeThread.Join(100);
             }
 
             try
@@ -395,7 +393,7 @@ namespace DorvoVan
         {
             // A bridge that is already running is reused, so a different port chosen in the list
             // takes effect only after the thread stops.
-            if (oThread != null && oThread.IsAlive)
+            if (bridgeThread != null && bridgeThread.IsAlive)
             {
                 return true;
             }
@@ -420,9 +418,9 @@ namespace DorvoVan
                     return false;
                 }
                 Done = false;
-                oThread = new Thread(new ThreadStart(myThread));
-                oThread.IsBackground = true;
-                oThread.Start();
+                bridgeThread = new Thread(new ThreadStart(runSerialBridge));
+                bridgeThread.IsBackground = true;
+                bridgeThread.Start();
                 // Gives the listener time to start before testBrowserSupported connects to it over
                 // loopback.
                 Thread.Sleep(50);
@@ -440,7 +438,7 @@ namespace DorvoVan
         private Label label3;
         private PictureBox pictureBox1;
         private Label progressLabel;
-        private Thread oThread;
+        private Thread bridgeThread;
 
         bool validIPAddress(string IP)
         {
@@ -474,7 +472,7 @@ namespace DorvoVan
 
         bool isLocalHost(string IPAddress)
         {
-            return (IPAddress == "127.0.0.1" ? true : false);
+            return IPAddress == "127.0.0.1";
         }
 
         string getLoggerURL(string IPAddress, string pageName)
@@ -553,29 +551,29 @@ namespace DorvoVan
                 try
                 {
                     setProgress(true, "Attempting to launch dPanel.");
-                    Process MyProcess = new Process();
-                    MyProcess.StartInfo.FileName = "dPanel.exe";
+                    Process process = new Process();
+                    process.StartInfo.FileName = "dPanel.exe";
 
                     if (isLocalHost(IPAddress))
                     {
                         // Closed my TCP listener because we don't need it. dPanel will instead talk to USB.
                         Terminate();
-                        MyProcess.StartInfo.Arguments = string.Format("serial {0}", getSerialPort());
+                        process.StartInfo.Arguments = string.Format("serial {0}", getSerialPort());
                     }
                     else
                     {
-                        MyProcess.StartInfo.Arguments = string.Format("ip {0} LOGGER_USER LOGGER_PASSWORD", IPAddress);
+                        process.StartInfo.Arguments = string.Format("ip {0} LOGGER_USER LOGGER_PASSWORD", IPAddress);
                     }
 
-                    MyProcess.StartInfo.CreateNoWindow = true;
+                    process.StartInfo.CreateNoWindow = true;
                     // Under Mono an .exe is not run by its bare name but through the runtime.
                     if (Environment.OSVersion.Platform == PlatformID.Unix)
                     {
-                        MyProcess.StartInfo.Arguments = MyProcess.StartInfo.FileName + " " + MyProcess.StartInfo.Arguments;
-                        MyProcess.StartInfo.FileName = "mono";
+                        process.StartInfo.Arguments = process.StartInfo.FileName + " " + process.StartInfo.Arguments;
+                        process.StartInfo.FileName = "mono";
                     }
 
-                    MyProcess.Start();
+                    process.Start();
                     setProgress(false, "dPanel Launched.");
                 }
                 catch (System.Exception ex)
@@ -737,7 +735,7 @@ namespace DorvoVan
 
         static string[] GetUSBCOMDevices()
         {
-            List<string> compnames = new List<string>(); ;
+            List<string> compnames = new List<string>();
             using (ManagementObjectSearcher searcher = new ManagementObjectSearcher("SELECT * FROM Win32_PnPEntity"))
             {
                 foreach (ManagementObject queryObj in searcher.Get())
@@ -755,7 +753,7 @@ namespace DorvoVan
                     catch { }
                 }
                 // Sort alphabetically so different drivers give same order
-                string[] sorted = compnames.Distinct().ToArray().OrderBy(s => s).ToArray();
+                string[] sorted = compnames.Distinct().OrderBy(s => s).ToArray();
                 return sorted;
             }
         }
