@@ -148,7 +148,7 @@ namespace Tests
 
                 Assert.StartsWith("OPEN http://127.0.0.1:47890/index.html\n<html>", browser);
                 Assert.Contains("Serial 1234", browser);
-                Assert.Null(window.Get<Thread>("oThread"));
+                Assert.Null(window.Get<Thread>("bridgeThread"));
             }
         }
 

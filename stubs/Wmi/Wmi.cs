@@ -22,8 +22,6 @@ namespace System.Management
         public bool EnablePrivileges { get; set; }
     }
 
-    public class ManagementOperationObserver { }
-
     public class WqlEventQuery
     {
         public string EventClassName { get; set; }

@@ -85,7 +85,7 @@ namespace dPanel.UI
         private const uint MasterFirmwareRequiredForCaptures = 395;
 
         // Manufacturers ID, defined in company_codes.html at http://www.sigfox.com/en/contact/
-        private const uint ManufacutererId = 1106;
+        private const uint ManufacturerId = 1106;
 
         // Windows message that erases the background before painting; ignored to prevent flicker.
         const int WM_ERASEBKGND = 0x0014;
@@ -144,8 +144,6 @@ namespace dPanel.UI
         private DataTable _ebiTrackUnitTable;
         private DataTable _ebiTrackAcquireOnChangeParametersTable;
         private List<TreeNode> _genTree;
-        private Stopwatch stopwatch;
-        private TimeSpan LastStopwatchElapsed;
 
         public Form1(string[] args)
         {
@@ -337,7 +335,7 @@ namespace dPanel.UI
         public bool AreYouSure(string message, string title = "dPanel")
         {
             var result = YesNoMessageBox.Show(message, title);
-            return result == DialogResult.Yes ? true : false;
+            return result == DialogResult.Yes;
         }
 
         public string GetFileToOpen(string filter = "All Files|*.*")
@@ -727,7 +725,7 @@ namespace dPanel.UI
             // comsCfg is read whenever unitCfg is present. Example output: "Ser 1234 - Device
             // 1106.7 Site".
             if (_realTimeCfg.unitCfg != null)
-                _loggerInfo = String.Format(LoggerInfoFormat, _realTimeCfg.unitCfg.serNo, ManufacutererId, _realTimeCfg.comsCfg.devId, siteName);
+                _loggerInfo = String.Format(LoggerInfoFormat, _realTimeCfg.unitCfg.serNo, ManufacturerId, _realTimeCfg.comsCfg.devId, siteName);
 
 			_realTimeInitialized = false;
 			// The newest status time is seeded from the connect status, and the real-time view is
@@ -756,10 +754,10 @@ namespace dPanel.UI
                     KillOffBrowser();
                     serialPort = _serialPort.getSerialPort();
                     browserDone = false;
-                    oThread = new Thread(ThreadSerialToTCP);
-                    oThread.IsBackground = true;
-                    oThread.Start();
-                    location = string.Format("http://127.0.0.1:{0}/index.html", briwserPort);
+                    bridgeThread = new Thread(ThreadSerialToTCP);
+                    bridgeThread.IsBackground = true;
+                    bridgeThread.Start();
+                    location = string.Format("http://127.0.0.1:{0}/index.html", browserPort);
                     oktogo = true;
                 }
                 catch(Exception e)
@@ -797,12 +795,12 @@ namespace dPanel.UI
                 serialPort = null;
             }
 
-            if (oThread != null)
+            if (bridgeThread != null)
             {
                 browserDone = true;
                 Thread.Sleep(LedFlashIntervalMs);
-                oThread.Join(1000);
-                oThread = null;
+                bridgeThread.Join(1000);
+                bridgeThread = null;
             }
         }
 
@@ -811,10 +809,10 @@ namespace dPanel.UI
         }
 
 
-        int briwserPort = 47890;
+        int browserPort = 47890;
         private SerialPort serialPort = null;
 
-        Thread oThread;
+        Thread bridgeThread;
         bool browserDone = false;
 
         const int BUFFER_SIZE = 256;
@@ -835,13 +833,12 @@ namespace dPanel.UI
             try
             {
                 IPAddress serverIpAddress = IPAddress.Parse("127.0.0.1");
-                server = new TcpListener(serverIpAddress, briwserPort);
+                server = new TcpListener(serverIpAddress, browserPort);
                 server.Start();
             }
             catch (Exception localhostException)
             {
-                string error_message = localhostException.ToString();
-                Console.WriteLine(error_message);
+                Console.WriteLine(localhostException.ToString());
                 browserDone = true;
                 SetWebHappeningText("Unable to link browser and USB");
                 return;
@@ -873,9 +870,8 @@ namespace dPanel.UI
                 // lets work with one at a time, until they are finished.
                 if (workingSocketNumber == -1)
                 {
-                    foreach (var q in sockets)
+                    foreach (var socket in sockets)
                     {
-                        var socket = q; // For C# 3.0
                         if (socket.Client.Poll(0, SelectMode.SelectRead))
                         {
                             workingSocketNumber = sockets.IndexOf(socket);
@@ -887,7 +883,7 @@ namespace dPanel.UI
                 }
 
                 // if we have a working socket, handle it. everything else keep in reserve
-                bool viableConection = true;
+                bool viableConnection = true;
                 if (workingSocketNumber >= 0)
                 {
                     TcpClient clientWorking = sockets.ElementAt(workingSocketNumber);
@@ -902,7 +898,7 @@ namespace dPanel.UI
                             if (bytesFromThisPacket == 0)
                             {
                                 // closed socket
-                                viableConection = false;
+                                viableConnection = false;
                             }
                             else
                             {
@@ -918,7 +914,7 @@ namespace dPanel.UI
                         }
                         catch
                         {
-                            viableConection = false;
+                            viableConnection = false;
                         }
                     }
                     else
@@ -931,14 +927,14 @@ namespace dPanel.UI
                         {
                             workingSocketNumber = -1;
                             System.Console.WriteLine("we got bored with that one");
-                            viableConection = false;
+                            viableConnection = false;
                         }
                     }
 
                     // Whatever the reason the link is no longer usable, the client is closed and
                     // removed from the list. workingSocketNumber is reset to -1 before the index
                     // could point at the wrong entry.
-                    if (!viableConection)
+                    if (!viableConnection)
                     {
                         workingSocketNumber = -1;
                         clientWorking.Close();
@@ -1071,7 +1067,7 @@ namespace dPanel.UI
             }
         }
 
-        private static void RunBackgroundQuery(ModalProgressDialog dlg, LoggerQueryResult query, bool SupressErrros = false)
+        private static void RunBackgroundQuery(ModalProgressDialog dlg, LoggerQueryResult query, bool suppressErrors = false)
         {
             var backgroundWorker = new BackgroundWorker
             {
@@ -1096,7 +1092,7 @@ namespace dPanel.UI
             // always reported.
             if (query.Result == QueryResult.Success && query.EventTableCount == 0)
             {
-                if (!SupressErrros) SimpleMessageBox.Show("There are no events stored on the logger for that query.", null); 
+                if (!suppressErrors) SimpleMessageBox.Show("There are no events stored on the logger for that query.", null); 
             }
             else if (query.Result != QueryResult.Success)
                     SimpleMessageBox.Show(query.ErrorMessage, null);
@@ -1179,7 +1175,7 @@ namespace dPanel.UI
 
         private void GeneralTreeView_DoubleClick(object sender, EventArgs e)
         {
-            GeneralTreeView__EditSelectedNode((DropDownTreeView)sender);
+            GeneralTreeView_EditSelectedNode((DropDownTreeView)sender);
         }
 
         private void GeneralTreeView_AfterLabelEdit(object sender, NodeLabelEditEventArgs e)
@@ -1216,16 +1212,16 @@ namespace dPanel.UI
         private void GeneralTreeView_KeyPress(object sender, KeyPressEventArgs e)
         {
             if (e.KeyChar != '\r') return;
-            GeneralTreeView__EditSelectedNode((DropDownTreeView)sender);
+            GeneralTreeView_EditSelectedNode((DropDownTreeView)sender);
         }
 
         private void GeneralTreeView_KeyDown(object sender, KeyEventArgs e)
         {
             if (e.KeyCode != Keys.F2) return;
-            GeneralTreeView__EditSelectedNode((DropDownTreeView)sender);
+            GeneralTreeView_EditSelectedNode((DropDownTreeView)sender);
         }
 
-        private void GeneralTreeView__EditSelectedNode(DropDownTreeView view)
+        private void GeneralTreeView_EditSelectedNode(DropDownTreeView view)
         {
             // Root nodes are group headings and cannot be edited.
             if (view.SelectedNode == null || view.SelectedNode.Parent == null) return;
@@ -1290,7 +1286,7 @@ namespace dPanel.UI
 
                 string curTip = GeneralTreeViewToolTip.GetToolTip(view);
                 if (!strTooltipMsg.Equals(curTip))
-                    GeneralTreeViewToolTip.Show(strTooltipMsg, view, e.X + 10, e.Y + WM_ERASEBKGND);
+                    GeneralTreeViewToolTip.Show(strTooltipMsg, view, e.X + 10, e.Y + 20);
             }
             else
             {
@@ -1487,10 +1483,10 @@ namespace dPanel.UI
                     go = false;
                     foreach ( Object item in AddressComboBox.Items)
                     {
-                        string q = item.ToString();
-                        if (q.Contains(wantAutoSerialPort))
+                        string portName = item.ToString();
+                        if (portName.Contains(wantAutoSerialPort))
                         {
-                            AddressComboBox.Text = q;
+                            AddressComboBox.Text = portName;
                             go = true; 
                             break;
                         }
@@ -1910,8 +1906,8 @@ namespace dPanel.UI
             }
             else
             {
-                string q = view[e.ColumnIndex, e.RowIndex].Value.ToString();
-                if (q != value.ToString()) ConfigChanged(true);
+                string oldText = view[e.ColumnIndex, e.RowIndex].Value.ToString();
+                if (oldText != value.ToString()) ConfigChanged(true);
             }
         }
 

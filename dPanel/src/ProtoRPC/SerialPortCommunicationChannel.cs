@@ -13,7 +13,7 @@ namespace dPanel.ProtoRPC
     {
         private SerialPort _port;
 
-        private string myErrorReason;
+        private string _errorReason;
 
         public string PortName { get; set; }
 
@@ -120,8 +120,8 @@ namespace dPanel.ProtoRPC
 
         public string ErrorReason
         {
-            get { return myErrorReason; }
-            set { myErrorReason = value; }
+            get { return _errorReason; }
+            set { _errorReason = value; }
         }
 
         public SerialPort getSerialPort()

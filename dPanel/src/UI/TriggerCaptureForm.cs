@@ -220,7 +220,7 @@ namespace dPanel.UI
         /// capture an offset, mirrors the selected capture's shared settings onto its partner, and
         /// forces channels, trigger types and push flags to valid values.
         /// </summary>
-        private void myValidate()
+        private void ValidateCaptures()
         {
             int i;
             // First pass sets every offset to CaptureCount, which serves as the "not yet assigned"
@@ -384,7 +384,7 @@ namespace dPanel.UI
                 doingEnables--;
                 return;
             }
-            myValidate();     // ensure all entries are valid at the start of business
+            ValidateCaptures();     // ensure all entries are valid at the start of business
 
         // first set the global box string contents...
             EnabledBox.Checked = selectedCapture.enable;
@@ -475,7 +475,7 @@ namespace dPanel.UI
                 doingEnables--;
                 return;
             }
-            myValidate();     // ensure all entries are valid at the start of business
+            ValidateCaptures();     // ensure all entries are valid at the start of business
 
             // Set each time because this runs on every refresh.
             EnabledBox.Visible = false;    // hidden at present... hmm
@@ -602,18 +602,18 @@ namespace dPanel.UI
         private void CreateNewPair()
         {
             pairCapture = null;
-            string myName;
+            string pairName;
             string s;
 
             if (selectedCapture.name.Contains(" {unused}"))
             {
                 s = selectedCapture.name.Substring(0, selectedCapture.name.Length - " {unused}".Length);
-                myName = s;
+                pairName = s;
             }
             else
             {
                 s = selectedCapture.name;
-                myName = s + " {unused}";   // as above, our name and pair name resp.
+                pairName = s + " {unused}";   // as above, our name and pair name resp.
             }
 
             // first off, test to see if there is a capture that exists with our name+Xxx
@@ -623,7 +623,7 @@ namespace dPanel.UI
                 if (i == selectedCaptureIndex)
                     continue;
 
-                if (cfg.capCfg.cap[i].name == myName)
+                if (cfg.capCfg.cap[i].name == pairName)
                 {
                     // Only an unpaired capture can be reused as the partner.
                     if (cfg.capCfg.cap[i].pair >= CaptureCount())
@@ -690,7 +690,7 @@ namespace dPanel.UI
             else
             {
                 CreateNewPair();
-                myValidate();
+                ValidateCaptures();
             }
             EnablesAndDisables();
         }
@@ -836,7 +836,7 @@ namespace dPanel.UI
         }
 
         /// <summary>
-        /// myValidate is called so the per-trigger push flags follow the capture's push setting
+        /// ValidateCaptures is called so the per-trigger push flags follow the capture's push setting
         /// straight away.
         /// </summary>
         private void pushBox_CheckedChanged(object sender, EventArgs e)
@@ -844,7 +844,7 @@ namespace dPanel.UI
             if (doingEnables != 0)
                 return;
             selectedCapture.push = ((CheckBox)sender).Checked;
-            myValidate();
+            ValidateCaptures();
         }
 
         /// <summary>
@@ -862,7 +862,7 @@ namespace dPanel.UI
             selectedCapture.name = "<NEW>";
             selectedCapture.pair = 127u;
             selectedCapture.enable = false;
-            myValidate();
+            ValidateCaptures();
             // These values come from the last refresh, which ran before the delete.
             selectedCaptureIndex = (NextTrigger < cfg.capCfg.cap.Count ? NextTrigger : PreviousTrigger); // jump to a new capture, forward is better than back!
             if (selectedCaptureIndex < 0 || selectedCaptureIndex >= cfg.capCfg.cap.Count)

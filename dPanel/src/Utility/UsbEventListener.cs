@@ -26,7 +26,6 @@ namespace dPanel.Utility
                 query.WithinInterval = new TimeSpan(0, 0, 3);
                 query.Condition = @"TargetInstance ISA 'Win32_USBControllerdevice'";
                 
-                ManagementOperationObserver observer = new ManagementOperationObserver();
                 ManagementScope scope = new ManagementScope(@"root\CIMV2");
                 scope.Options.EnablePrivileges = true;
 

@@ -22,8 +22,6 @@ namespace dPanel.Utility
 
         private int m_prevTickCount = 0;
 
-        private int m_epsilon = 20;
-
         public ChannelTimer(int channel, TickDelegate tickCallback)
         {
 
@@ -62,8 +60,7 @@ namespace dPanel.Utility
 
         private void OnTimedEvent(object source, EventArgs e)
         {
-            int tickCount = Environment.TickCount;
-            m_prevTickCount = tickCount;
+            m_prevTickCount = Environment.TickCount;
 
             // The callback receives the configured period, not the measured interval since the
             // last tick.
