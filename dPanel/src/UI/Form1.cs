@@ -1441,7 +1441,7 @@ namespace dPanel.UI
         private void UpgradeButton_Click(object sender, EventArgs e)
         {
             // A master version the logger did not report is passed on as 0.
-            _firmwareUpgradePresenter.UpgradeFirmware((uint)(_realTimeStatus.fwVerMasterSpecified ? _realTimeStatus.fwVerMaster : 0));
+            _firmwareUpgradePresenter.UpgradeFirmware(_realTimeStatus.fwVerMasterSpecified ? _realTimeStatus.fwVerMaster : 0);
         }
 
         #endregion
@@ -1518,7 +1518,7 @@ namespace dPanel.UI
             {
                 // The second argument selects the web config tool upgrade instead of the full
                 // package.
-                _firmwareUpgradePresenter.UpgradeFirmware((uint)(_realTimeStatus.fwVerMasterSpecified ? _realTimeStatus.fwVerMaster : 0), true);
+                _firmwareUpgradePresenter.UpgradeFirmware(_realTimeStatus.fwVerMasterSpecified ? _realTimeStatus.fwVerMaster : 0, true);
             }
         }
 

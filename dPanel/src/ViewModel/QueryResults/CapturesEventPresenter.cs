@@ -67,13 +67,11 @@ namespace dPanel.ViewModel.QueryResults
             dt.CreateReadOnlyDataColumn(cepValueLabel, typeof(String));
 
             JavaTime databaseTime = new JavaTime(e.starttim);
-            float sv;
 
             foreach (float v in e.val)
             {
-                sv = (float)v;
                 // Both columns are typed String, so the float value is stored as text.
-                dt.Rows.Add(new Object[] { databaseTime.DateTime.ToString("HH:mm:ss.fff"), sv });
+                dt.Rows.Add(new Object[] { databaseTime.DateTime.ToString("HH:mm:ss.fff"), v });
                 databaseTime.addms(e.tdelta);
             }
             return dt;
@@ -86,15 +84,13 @@ namespace dPanel.ViewModel.QueryResults
             p.Clear();
             int i = 0;
             JavaTime databaseTime = new JavaTime(e.starttim);
-            float sv;
 
             foreach (float v in e.val)
             {
-                sv = (float)v;
-                p.AddXY(TimeForGraph(databaseTime.MilliSecondsSinceBaseDate), sv);
+                p.AddXY(TimeForGraph(databaseTime.MilliSecondsSinceBaseDate), v);
                 // p[i] is the point just added. This holds only because p was cleared at the
                 // start.
-                p[i].ToolTip = "Time: " + databaseTime.DateTime.ToString("HH:mm:ss.fff") + " Value: " + sv.ToString("F2") + Units; 
+                p[i].ToolTip = "Time: " + databaseTime.DateTime.ToString("HH:mm:ss.fff") + " Value: " + v.ToString("F2") + Units; 
                 databaseTime.addms(e.tdelta);
                 i++;
             }
